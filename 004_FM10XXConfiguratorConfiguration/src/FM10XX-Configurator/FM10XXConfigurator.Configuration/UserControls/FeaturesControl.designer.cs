@@ -1,0 +1,8 @@
+using FM10XXConfigurator.Configuration.UI.UserControls;
+
+namespace FM10XXConfigurator.Configuration
+{
+    partial class FeaturesControl
+    {
+    }
+}

@@ -1,0 +1,70 @@
+#region Using Directives
+
+using System.Text.RegularExpressions;
+using Jalterex.Logging;
+
+#endregion
+
+namespace FM10XXConfigurator.Protocol.Response
+{
+    internal class ConfSecurityResponse : ResponsePacketBase
+    {
+        private static readonly Regex ConfSecurityRegex =
+            new Regex(@"\[CONF.SECURITY\]->(?<status>.+)" + Constants.ResponsePacketEndToken,
+                      RegexOptions.Compiled | RegexOptions.CultureInvariant);
+
+        private static readonly Regex AddKeywordRegex =
+            new Regex(@"New keyword saved",
+                      RegexOptions.Compiled | RegexOptions.CultureInvariant);
+
+        private static readonly Regex ChangeKeywordRegex =
+            new Regex(@"Keyword changed",
+                      RegexOptions.Compiled | RegexOptions.CultureInvariant);
+
+        private static readonly Regex SecurityOffRegex =
+            new Regex(@"Configurator security off",
+                      RegexOptions.Compiled | RegexOptions.CultureInvariant);
+
+        public ConfSecurityResponse()
+        {
+            this.Timeout = System.TimeSpan.FromMilliseconds(GpsSerialPortConstants.WaitAddKeywordResponseTimeout);
+        }
+
+        public bool NewKeywordSaved
+        {
+            get
+            {
+                var match = AddKeywordRegex.Match(ResponseMatch.Groups["status"].Value);
+                return match.Success;
+            }
+        }
+
+        public bool KeywordChanged
+        {
+            get
+            {
+                var match = ChangeKeywordRegex.Match(ResponseMatch.Groups["status"].Value);
+                return match.Success;
+            }
+        }
+
+        public bool SecurityOff
+        {
+            get
+            {
+                var match = SecurityOffRegex.Match(ResponseMatch.Groups["status"].Value);
+                return match.Success;
+            }
+        }
+
+        public override Regex ResponseRegex
+        {
+            get { return ConfSecurityRegex; }
+        }
+
+        public override string Response
+        {
+            get { return this.ResponseMatch.Groups["status"].Value; }
+        }
+    }
+}

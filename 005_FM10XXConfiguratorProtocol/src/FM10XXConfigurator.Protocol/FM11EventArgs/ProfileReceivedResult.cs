@@ -1,0 +1,9 @@
+namespace FM10XXConfigurator.Protocol.FM11EventArgs
+{
+    public enum ProfileReceivedResult
+    {
+        Ok,
+        Failed,
+        NotReceived
+    }
+}

@@ -1,0 +1,15 @@
+namespace FM10XXConfigurator.Protocol
+{
+    internal interface IResponsePacket : IPacket
+    {
+        bool IsValid
+        {
+            get;
+        }
+
+        string Response
+        {
+            get;
+        }
+    }
+}

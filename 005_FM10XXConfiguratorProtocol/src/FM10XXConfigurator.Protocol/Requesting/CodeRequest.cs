@@ -1,0 +1,22 @@
+using System;
+using System.Globalization;
+
+namespace FM10XXConfigurator.Protocol.Requesting
+{
+    public class CodeRequest : IRequestPacket
+    {
+
+        public string Request
+        {
+            get
+            {
+                return string.Format(CultureInfo.InvariantCulture, @":CFG_Gen:" + Constants.RequestPacketEndToken);
+            }
+        }
+
+        IResponsePacket IRequestPacket.ResponsePacket(string input)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

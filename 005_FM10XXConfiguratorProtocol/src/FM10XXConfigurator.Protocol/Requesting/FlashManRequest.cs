@@ -1,0 +1,14 @@
+using System;
+
+namespace FM10XXConfigurator.Protocol.Requesting
+{
+    internal class FlashMangRequest : IRequestPacket
+    {
+        public string Request => string.Format(".flash_man{0}", Constants.RequestPacketEndToken);
+
+        IResponsePacket IRequestPacket.ResponsePacket(string input)
+        {
+            throw new NotSupportedException();
+        }
+    }
+}

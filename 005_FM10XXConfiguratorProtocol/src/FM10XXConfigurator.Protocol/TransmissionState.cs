@@ -1,0 +1,11 @@
+namespace FM10XXConfigurator.Protocol
+{
+    public enum TransmissionState
+    {
+        UARTBootModeEntered,
+        TransmissionStarted,
+        TransmissionProgressChanged,
+        TransmissionEnded,
+        FileTransmitted
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+
+using FM10XXConfigurator.Common;
+
+namespace FM10XXConfigurator.Protocol.FM11EventArgs
+{
+    public class SecurityStatusEventArgs : EventArgs
+    {
+        private SecurityState _securityStatus;
+
+        public SecurityStatusEventArgs(SecurityState securityStatsus)
+        {
+            _securityStatus = securityStatsus;
+        }
+
+        public SecurityState SecurityStatus
+        {
+            get
+            {
+                return _securityStatus;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+
+using Jalterex.IO;
+
+namespace FM10XXConfigurator.Protocol.Requesting
+{
+	/// <summary>
+	/// Represents a reset request
+	/// </summary>
+	internal class ResetDeviceRequest : IRequestPacket
+	{
+		#region IRequestPacket Members
+
+		public string Request
+		{
+			get
+			{
+				string request = string.Format(Globalization.FormatProvider, ".reset{0}", Constants.RequestPacketEndToken);
+				return request;
+			}
+		}
+
+		IResponsePacket IRequestPacket.ResponsePacket(string input)
+		{
+			throw new NotSupportedException();
+		}
+
+		#endregion
+
+	}
+}

@@ -1,0 +1,25 @@
+using System;
+
+namespace FM10XXConfigurator.Protocol.Requesting
+{
+    public class SimPinRequest : IRequestPacket
+    {
+        #region IRequestPacket Members
+
+        public string Request
+        {
+            get
+            {
+                string request = string.Format(":simpin_stt:{0}", Constants.RequestPacketEndToken);
+                return request;
+            }
+        }
+
+        IResponsePacket IRequestPacket.ResponsePacket(string input)
+        {
+            throw new NotSupportedException();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace FM10XXConfigurator.Protocol.Requesting
+{
+    /// <summary>
+    /// Represents a version request
+    /// </summary>
+    internal class VersionRequest : IRequestPacket
+    {
+        #region IRequestPacket Members
+
+        public string Request
+        {
+            get
+            {
+                string request = string.Format(Globalization.FormatProvider, ".version{0}", Constants.RequestPacketEndToken);
+                return request;
+            }
+        }
+
+        IResponsePacket IRequestPacket.ResponsePacket(string input)
+        {
+            throw new NotSupportedException();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+using FM10XXConfigurator.Common;
+
+namespace FM10XXConfigurator.Protocol.Parsing
+{
+    internal interface IFillProfile : IResponsePacket
+    {
+        void FillProfile(Profile profile);
+        string DefaultValue { get; }
+    }
+}

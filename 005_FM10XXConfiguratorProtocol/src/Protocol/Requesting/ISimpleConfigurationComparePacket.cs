@@ -1,0 +1,7 @@
+namespace FM10XXConfigurator.Protocol.Requesting
+{
+    interface ISimpleConfigurationComparePacket
+    {
+        bool SimpleConfigurationCompare { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System.Text.RegularExpressions;
+
+namespace FM10XXConfigurator.Protocol.Response
+{
+    internal class ProfileSetGeofenceResponse : ResponsePacketBase
+    {
+        private static readonly Regex ProfileSetResponseRegex = new Regex
+        (
+            @"\[PARAM\.PARSER\]\->SGEOFENCE processed" + Constants.ResponsePacketEndToken,
+            RegexOptions.Compiled | RegexOptions.CultureInvariant
+        );
+
+        public override Regex ResponseRegex { get { return ProfileSetResponseRegex; } }
+
+        public override string Response { get { return ResponseMatch.Value; } }
+    }
+}
