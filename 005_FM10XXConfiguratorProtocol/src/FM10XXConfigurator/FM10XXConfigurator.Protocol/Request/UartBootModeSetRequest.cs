@@ -1,6 +1,5 @@
 using System;
 
-using Jalterex.IO;
 
 namespace FM10XXConfigurator.Protocol.Requesting
 {
