@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using FM10XXConfigurator.Common.Profile;
+using static FM10XXConfigurator.Common.Profile;
 using FM10XXConfigurator.Configuration.Annotations;
 using FM10XXConfigurator.Configuration.Extensions;
 using FM10XXConfigurator.Configuration.Properties;

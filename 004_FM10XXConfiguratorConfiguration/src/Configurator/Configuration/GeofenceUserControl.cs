@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using FM10XXConfigurator.Common.Profile;
+using static FM10XXConfigurator.Common.Profile;
 using FM10XXConfigurator.Configuration.Extensions;
 using Jalterex.MapControl.MapControlEventArgs;
 using Jalterex.MapControl.Shapes;
