@@ -5,7 +5,7 @@ using FM10XXConfigurator.Protocol.Parsing;
 namespace FM10XXConfigurator.Protocol
 {
     internal class ReadCommand<TRequest, TResponse>
-        where TRequest : IRequestPacket where TResponse : IResponsePacket
+        where TRequest : IRequestPacket where TResponse : IFillProfile
     {
         private readonly TRequest _request;
         private readonly IList<TResponse> _responsePackets;

@@ -31,7 +31,7 @@ namespace FM10XXConfigurator.Common
 
 		private static bool IsComPort(string strPort)
 		{
-			if (strPort.StartsWith("COM"))
+			if (strPort.StartsWith("COM") || strPort.StartsWith("/dev/tty"))
 				return true;
 						
 			return false;

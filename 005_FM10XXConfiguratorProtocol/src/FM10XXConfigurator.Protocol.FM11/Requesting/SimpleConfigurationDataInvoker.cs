@@ -10,7 +10,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
         }
 
-        public override IRequestPacket<Response.ResponsePacketBase>[] Packets
+        public override IRequestPacket[] Packets
         {
             get
             {

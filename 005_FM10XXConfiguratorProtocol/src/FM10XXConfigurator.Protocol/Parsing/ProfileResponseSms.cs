@@ -5,7 +5,7 @@ using FM10XXConfigurator.Common;
 
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseSms : FillProfileBase
+    internal class ProfileResponseSms : FillProfileBase, IProfileResponse
     {
         private static readonly Regex SmsRegex = new Regex(
                     @"P:SSms:(?<enable>\d),(?<onIncommingCall>\d),(?<login>[^,\r]*),(?<password>[^,\r]*)" + Constants.ResponsePacketEndToken,

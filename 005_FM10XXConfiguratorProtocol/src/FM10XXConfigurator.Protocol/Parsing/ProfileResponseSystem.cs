@@ -6,7 +6,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseSystem : FillProfileBase
+    internal class ProfileResponseSystem : FillProfileBase, IProfileResponse
     {
         private static readonly Regex SystemRegex = new Regex(
                     @"P:SSystem:(?<dSleepEnable>\d),(?<sleepTMO>\d+),(?<modeSwitch>\d),(?<ignitionSource>\d),(?<staticNavigation>\d),(?<savingSendingWithoutSync>\d),(?<highVoltageLevel>\d+),(?<lowVoltageLevel>\d+),(?<ledIndication>\d),(?<batteryChargeMode>\d),(?<reserved1>\d+),(?<reserved2>\d+)" + Constants.ResponsePacketEndToken,
@@ -67,7 +67,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return string.Format("P:SSystem:0,1,0,0,1,0,0,0,1,0,0,0,{0}{1}", String.Empty, Constants.ResponsePacketEndToken);
+                return string.Format("P:SSystem:0,1,0,0,1,0,0,0,1,0,0,0{0}{1}", String.Empty, Constants.ResponsePacketEndToken);
             }
         }
 

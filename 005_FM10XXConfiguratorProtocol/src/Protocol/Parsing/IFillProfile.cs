@@ -6,5 +6,6 @@ namespace FM10XXConfigurator.Protocol.Parsing
     {
         void FillProfile(Profile profile);
         string DefaultValue { get; }
+        bool TryMatch(string input);
     }
 }

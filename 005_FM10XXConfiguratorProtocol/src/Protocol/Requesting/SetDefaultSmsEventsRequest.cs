@@ -1,7 +1,7 @@
 namespace FM10XXConfigurator.Protocol.Requesting
 {
-    internal class SetDefaultSmsEventsRequest : IRequestPacket
+    internal class SetDefaultSmsEventsRequest : RequestPacketBase
     {
-        public string Request => string.Format(Globalization.FormatProvider, ".defevt{0}", Constants.RequestPacketEndToken);
+        public override string Request => string.Format(Globalization.FormatProvider, ".defevt{0}", Constants.RequestPacketEndToken);
     }
 }

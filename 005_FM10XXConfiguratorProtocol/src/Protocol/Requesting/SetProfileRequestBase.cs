@@ -60,6 +60,8 @@ namespace FM10XXConfigurator.Protocol.Requesting
 
         public string Prefix => _prefix;
 
+        public System.Text.RegularExpressions.Regex ResponseRegex => ResponsePacket.ResponseRegex;
+
         public virtual bool Equals(ISetProfileRequest other)
         {
             MakeRequest();

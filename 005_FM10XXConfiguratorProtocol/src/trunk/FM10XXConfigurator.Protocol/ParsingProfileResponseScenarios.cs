@@ -5,7 +5,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseScenarios : FillProfileBase
+    internal class ProfileResponseScenarios : FillProfileBase, IProfileResponse
     {
         private static readonly Regex ScenariosRegex = new Regex
         (
@@ -39,7 +39,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return string.Format("P:SScenarios:2,0.25,0.35,0.30,130,2,0,60,1,0,0,0{0}", Constants.ResponsePacketEndToken);
+                return string.Format("P:SScenarios:2,0.25,0.35,0.30,130,2,0,60,1,0,0,0,0,0{0}", Constants.ResponsePacketEndToken);
             }
         }
 

@@ -45,7 +45,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
                         if (null != ctor && p.GetType().ToString() ==
                             "FM10XXConfigurator.Protocol.Requesting.ProfileSetSmsEvent")
                         {
-                            for (int i = 1; i < 40; i++)
+                            for (int i = 1; i < profile.SmsEvent.Count; i++)
                             {
                                 profile.SMSEventCurNum.Rows[0]["CurRowIndex"] = i;
                                 p = (IRequestPacket)ctor.Invoke(new Object[] { profile});
@@ -63,7 +63,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
             }
         }
 
-        public IRequestPacket[] Packets
+        public virtual IRequestPacket[] Packets
         {
             get { return _packets; }
         }

@@ -6,7 +6,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
 {
     internal class ProfileSetObd : SetProfileRequestBase
     {
-        public ProfileSetObd(Profile profile) : base(profile, "P:OBD:", "Obd")
+        public ProfileSetObd(Profile profile) : base(profile, "P:OBD:", "Obd", "ObdList")
         {
         }
 

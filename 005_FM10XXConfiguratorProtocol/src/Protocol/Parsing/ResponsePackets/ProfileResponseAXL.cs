@@ -41,7 +41,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
 
         public override string DefaultValue
         {
-            get { return "P:Axl:1,0,5,1,60,0,1000,0.022,1,0" + Constants.ResponsePacketEndToken; }
+            get { return "P:Axl:1,0,5,1,60,0,1000,0.022,1.0,0" + Constants.ResponsePacketEndToken; }
         }
 
         public override Regex ResponseRegex

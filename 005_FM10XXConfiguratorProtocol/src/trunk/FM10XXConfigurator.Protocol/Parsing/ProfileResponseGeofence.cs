@@ -6,7 +6,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseGeofence : FillProfileBase
+    internal class ProfileResponseGeofence : FillProfileBase, IProfileResponse
     {
         private readonly Regex _geofenceRegex;
 

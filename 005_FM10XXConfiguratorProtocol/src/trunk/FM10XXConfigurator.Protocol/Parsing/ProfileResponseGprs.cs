@@ -5,7 +5,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseGprs : FillProfileBase
+    internal class ProfileResponseGprs : FillProfileBase, IProfileResponse
     {
         private static readonly Regex GprsRegex = new Regex(
                     @"P:SGprs:(?<enable>\d),(?<apn>.{0,32}?),(?<username>.{0,30}?),(?<password>.{0,30}?),(?<mainDomain>.{0,50}?),(?<mainPort>\d{1,5}?),(?<mainProtocol>\d),(?<backupDomain>.{0,50}?),(?<backupPort>\d{1,5}?),(?<backupProtocol>\d),(?<reserved1>\d*),(?<reserved2>\d*)\s*" + Constants.ResponsePacketEndToken,

@@ -6,7 +6,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseIo : FillProfileBase
+    internal class ProfileResponseIo : FillProfileBase, IProfileResponse
     {
         private static readonly Regex IoRegex = new Regex(
                     $@"P:IO:(?<data>(\d+,\d+,[-]?\d+,[-]?\d+,\d+,[-]?\d+,){{19}}(\d+,\d+,[-]?\d+,[-]?\d+,\d+,[-]?\d+))\s*{Constants.ResponsePacketEndToken}",

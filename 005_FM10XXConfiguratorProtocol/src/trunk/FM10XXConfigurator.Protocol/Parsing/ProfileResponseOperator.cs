@@ -4,7 +4,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseOperator :FillProfileBase
+    internal class ProfileResponseOperator : FillProfileBase, IProfileResponse
     {
         private static readonly Regex OperatorsRegex = new Regex(
                     $@"P:SOperator:(?<operatorCodes>\d*(,\d*){{49}}){Constants.ResponsePacketEndToken}",
@@ -32,7 +32,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
                     operators += ",0";
                 }
 
-                return string.Format("P:SOperator:0{0},3600000{1}", operators, Constants.ResponsePacketEndToken);
+                return string.Format("P:SOperator:0{0}{1}", operators, Constants.ResponsePacketEndToken);
             }
         }
 

@@ -4,7 +4,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseSecureNumbers : FillProfileBase
+    internal class ProfileResponseSecureNumbers : FillProfileBase, IProfileResponse
     {
         private static readonly Regex SecureNumberRegex = new Regex(
                    @"P:SSecurnum:(?<authPhoneNum>((\x2B?\d{0,16},)?){9}\d*)\s*" + Constants.ResponsePacketEndToken,

@@ -5,7 +5,7 @@ using FM10XXConfigurator.Common;
 
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseSendingModes : FillProfileBase
+    internal class ProfileResponseSendingModes : FillProfileBase, IProfileResponse
     {
         private static readonly Regex SendingModesRegex = new Regex
         (

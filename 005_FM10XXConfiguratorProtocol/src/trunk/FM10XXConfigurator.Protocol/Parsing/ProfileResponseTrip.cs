@@ -5,7 +5,7 @@ using FM10XXConfigurator.Common;
 // ReSharper disable once CheckNamespace
 namespace FM10XXConfigurator.Protocol.Parsing
 {
-    internal class ProfileResponseTrip : FillProfileBase
+    internal class ProfileResponseTrip : FillProfileBase, IProfileResponse
     {
         private static readonly Regex TripRegex = new Regex(
                    @"P:STrip:(?<enable>\d),(?<startStopSpeed>\d+),(?<ignitionTimeout>\d+),(?<OdometerMode>\d),(?<reserved1>\d+)" + Constants.ResponsePacketEndToken,

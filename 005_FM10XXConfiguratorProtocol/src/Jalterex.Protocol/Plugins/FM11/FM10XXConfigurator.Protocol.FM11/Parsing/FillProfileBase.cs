@@ -5,7 +5,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
 {
     using Jalterex.Logging;
 
-    internal abstract class FillProfileBase : ResponsePacketBase, IFillProfile
+    internal abstract class FillProfileBase : Response.ResponsePacketBase, IFillProfile
     {
         public abstract void FillProfile(Profile profile);
 

@@ -10,7 +10,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
             var targetType = typeof (T);
 
             var types = AppDomain.CurrentDomain.GetAssemblies().
-                SelectMany(assembly => assembly.GetTypes());
+                SelectMany(GetLoadableTypes);
 
             var result= (from type in types
                          where targetType.IsAssignableFrom(type) &&  type.IsInterface == false && type.IsAbstract == false
@@ -20,6 +20,19 @@ namespace FM10XXConfigurator.Protocol.Parsing
                          select constructor.Invoke(null)).Cast<T>().ToList();
 
             return result;
+        }
+
+        // Mono cannot load the types of an assembly that holds WPF types: pass over such an assembly.
+        private static System.Collections.Generic.IEnumerable<Type> GetLoadableTypes(System.Reflection.Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException)
+            {
+                return Type.EmptyTypes;
+            }
         }
     }
 }

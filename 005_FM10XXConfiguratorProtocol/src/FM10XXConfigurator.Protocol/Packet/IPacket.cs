@@ -1,0 +1,6 @@
+namespace FM10XXConfigurator.Protocol
+{
+    internal interface IPacket
+    {
+    }
+}
