@@ -22,9 +22,11 @@ namespace DeviceStandIn
 		public static void Main(string[] args)
 		{
 			var profilePath = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "profile.txt");
-			using (var stream = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+			// one stream each way: Mono's FileStream would write out what it had read ahead
+			using (var input = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+			using (var output = new FileStream(args[0], FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
 			{
-				new Device(stream, File.ReadAllLines(profilePath)).Run();
+				new Device(input, output, File.ReadAllLines(profilePath)).Run();
 			}
 		}
 	}
@@ -46,7 +48,8 @@ namespace DeviceStandIn
 			"2024-05-01 08:03:00,25.285507,54.690120,0\n"
 		};
 
-		private readonly Stream _stream;
+		private readonly Stream _input;
+		private readonly Stream _output;
 		private readonly List<string> _profile;
 		private string _keyword;
 		private bool _loggedIn;
@@ -54,9 +57,10 @@ namespace DeviceStandIn
 		private string _pin;
 		private int _recordBlock;
 
-		public Device(Stream stream, IEnumerable<string> profile)
+		public Device(Stream input, Stream output, IEnumerable<string> profile)
 		{
-			_stream = stream;
+			_input = input;
+			_output = output;
 			_profile = profile.Where(x => x.Length > 0).ToList();
 		}
 
@@ -64,7 +68,7 @@ namespace DeviceStandIn
 		{
 			var line = new StringBuilder();
 			int value;
-			while ((value = _stream.ReadByte()) != -1)
+			while ((value = _input.ReadByte()) != -1)
 			{
 				if (value != '\n')
 				{
@@ -269,7 +273,7 @@ namespace DeviceStandIn
 			var eotCount = 0;
 			while (true)
 			{
-				var start = (SpecialSymbols)_stream.ReadByte();
+				var start = (SpecialSymbols)_input.ReadByte();
 				if (start == SpecialSymbols.EOT)
 				{
 					Write(++eotCount == 1 ? SpecialSymbols.NACK : SpecialSymbols.ACK);
@@ -282,7 +286,7 @@ namespace DeviceStandIn
 				var block = new byte[(start == SpecialSymbols.STX ? Constants.DATA_BLOCK_LENGTH_1024 : Constants.DATA_BLOCK_LENGTH_128) + Constants.EXTRA_BYTES - 1];
 				for (int read = 0; read < block.Length; )
 				{
-					read += _stream.Read(block, read, block.Length - read);
+					read += _input.Read(block, read, block.Length - read);
 				}
 				ushort crc = 0;
 				for (int i = 2; i < block.Length - 2; i++)
@@ -317,15 +321,15 @@ namespace DeviceStandIn
 
 		private void Write(SpecialSymbols symbol)
 		{
-			_stream.WriteByte((byte)symbol);
-			_stream.Flush();
+			_output.WriteByte((byte)symbol);
+			_output.Flush();
 		}
 
 		private void Send(string text)
 		{
 			var bytes = Latin1.GetBytes(text);
-			_stream.Write(bytes, 0, bytes.Length);
-			_stream.Flush();
+			_output.Write(bytes, 0, bytes.Length);
+			_output.Flush();
 		}
 	}
 }

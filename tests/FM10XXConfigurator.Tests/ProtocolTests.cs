@@ -191,6 +191,18 @@ namespace FM10XXConfigurator.Tests
 			Assert.False(new ConnectResponse().TryMatch("[CONF.SECURITY]->356307042441013,1.2.3,A1B2C3,14\r\n"));
 		}
 
+		[Fact]
+		public void YModemBlocksCarryTheCrc16OfXModem()
+		{
+			ushort crc = 0;
+			foreach (var value in System.Text.Encoding.ASCII.GetBytes("123456789"))
+			{
+				crc = Common.YModem.CRC16.UpdateCRC(crc, value);
+			}
+
+			Assert.Equal(0x31C3, crc);
+		}
+
 		private static T Match<T>(T response, string answer) where T : Protocol.Response.ResponsePacketBase
 		{
 			Assert.True(response.TryMatch(answer), answer);

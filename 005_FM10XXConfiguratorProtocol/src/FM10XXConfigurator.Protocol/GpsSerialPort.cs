@@ -138,7 +138,7 @@ namespace FM10XXConfigurator.Protocol
                     {
                         continue;
                     }
-                    var response = Request(new ConnectRequest(), new ConnectResponse());
+                    var response = Request(new ConnectRequest(), new ConnectResponse(), null);
                     if (response != null)
                     {
                         foundPort = portName;
@@ -615,15 +615,19 @@ namespace FM10XXConfigurator.Protocol
         }
 
         /// <summary>
-        /// Sends the request and waits for the response within its timeout: the response, or null after Timeout.
+        /// Sends the request and waits for the response within its timeout: the response, or null after Timeout
+        /// (none when no reason is given).
         /// </summary>
-        private T Request<T>(IRequestPacket request, T response, TimeoutReason reason = TimeoutReason.Request) where T : Response.ResponsePacketBase
+        private T Request<T>(IRequestPacket request, T response, TimeoutReason? reason = TimeoutReason.Request) where T : Response.ResponsePacketBase
         {
             if (Send(request) && Receive(response.Timeout, response.TryMatch))
             {
                 return response;
             }
-            Raise(Timeout, new TimeoutEventArgs(reason));
+            if (reason != null)
+            {
+                Raise(Timeout, new TimeoutEventArgs(reason.Value));
+            }
             return null;
         }
 
