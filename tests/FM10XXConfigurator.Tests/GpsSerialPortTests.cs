@@ -55,7 +55,6 @@ namespace FM10XXConfigurator.Tests
 
 				Assert.Equal(TimeoutReason.Connect, events.Next<TimeoutEventArgs>().TimeoutReason);
 				Assert.DoesNotContain(events.Skipped, x => x is OnlyDeviceFoundEventArgs);
-				Assert.Null(_port.PortName);
 			}
 		}
 

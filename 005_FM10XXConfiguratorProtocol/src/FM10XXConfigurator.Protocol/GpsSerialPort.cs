@@ -170,13 +170,7 @@ namespace FM10XXConfigurator.Protocol
         /// </summary>
         public void Login(string keyword)
         {
-            Enqueue(() =>
-            {
-                if (Request(new LoginRequest(keyword), new ConfSecurityResponse(), TimeoutReason.Login) != null)
-                {
-                    RaiseConnected();
-                }
-            });
+            Enqueue(new LoginRequest(keyword), new ConfSecurityResponse(), x => RaiseConnected(), TimeoutReason.Login);
         }
 
         /// <summary>
@@ -184,13 +178,7 @@ namespace FM10XXConfigurator.Protocol
         /// </summary>
         public void Unlock(string key)
         {
-            Enqueue(() =>
-            {
-                if (Request(new UnlockRequest(key), new ConfSecurityResponse(), TimeoutReason.Login) != null)
-                {
-                    RaiseConnected();
-                }
-            });
+            Enqueue(new UnlockRequest(key), new ConfSecurityResponse(), x => RaiseConnected(), TimeoutReason.Login);
         }
 
         public void Disconnect()
@@ -248,14 +236,8 @@ namespace FM10XXConfigurator.Protocol
 
         public void SaveOdometer(int value)
         {
-            Enqueue(() =>
-            {
-                var response = Request(new SaveOdometerRequest(value));
-                if (response != null)
-                {
-                    Raise(OdometerSaved, new OdometerSavedEventArgs(response.Saved));
-                }
-            });
+            var request = new SaveOdometerRequest(value);
+            Enqueue(request, request.ResponsePacket, x => Raise(OdometerSaved, new OdometerSavedEventArgs(x.Saved)));
         }
 
         /// <summary>
@@ -298,14 +280,7 @@ namespace FM10XXConfigurator.Protocol
         /// </summary>
         public void ReadCode()
         {
-            Enqueue(() =>
-            {
-                var response = Request(new CodeRequest(), new Response.CodeResponse());
-                if (response != null)
-                {
-                    Raise(CodeReceived, new CodeEventArgs(response.Response));
-                }
-            });
+            Enqueue(new CodeRequest(), new Response.CodeResponse(), x => Raise(CodeReceived, new CodeEventArgs(x.Response)));
         }
 
         public void ReadSimPinState()
@@ -318,13 +293,7 @@ namespace FM10XXConfigurator.Protocol
         /// </summary>
         public void RegisterSimPin(string pin)
         {
-            Enqueue(() =>
-            {
-                if (Request(new SimPinRegRequest(pin), new Response.SimPinRegResponse()) != null)
-                {
-                    RaiseSimPinState();
-                }
-            });
+            Enqueue(new SimPinRegRequest(pin), new Response.SimPinRegResponse(), x => RaiseSimPinState());
         }
 
         /// <summary>
@@ -352,50 +321,24 @@ namespace FM10XXConfigurator.Protocol
 
         public void ReadVersion()
         {
-            Enqueue(() =>
-            {
-                var response = Request(new VersionRequest(), new Response.VersionResponse());
-                if (response != null)
-                {
-                    Raise(VersionReceived, new VersionRecievedEventArgs(response.FirmwareVersion));
-                }
-            });
+            Enqueue(new VersionRequest(), new Response.VersionResponse(), x => Raise(VersionReceived, new VersionRecievedEventArgs(x.FirmwareVersion)));
         }
 
         public void ReadHardwareVersion()
         {
-            Enqueue(() =>
-            {
-                var response = Request(new GetHardwareRequest(), new HardwareVersionResponse());
-                if (response != null)
-                {
-                    Raise(HwVersionReceived, new HwVersionRecievedEventArgs(response.HardwareVersion));
-                }
-            });
+            Enqueue(new GetHardwareRequest(), new HardwareVersionResponse(), x => Raise(HwVersionReceived, new HwVersionRecievedEventArgs(x.HardwareVersion)));
         }
 
         public void ReadInfo()
         {
-            Enqueue(() =>
-            {
-                var response = Request(new InfoRequest());
-                if (response != null)
-                {
-                    Raise(InfoReceived, new InfoRecievedEventArgs(response.VersionWithRevision));
-                }
-            });
+            var request = new InfoRequest();
+            Enqueue(request, request.ResponsePacket, x => Raise(InfoReceived, new InfoRecievedEventArgs(x.VersionWithRevision)));
         }
 
         public void ReadRecordsInfo()
         {
-            Enqueue(() =>
-            {
-                var response = Request(new RecordsInfoRequest(), new RecordsInfoResponse());
-                if (response != null)
-                {
-                    Raise(RecordsInfoReceived, new RecordsInfoEventArgs(response.Imei, response.FlashType, response.DataBlocks));
-                }
-            });
+            Enqueue(new RecordsInfoRequest(), new RecordsInfoResponse(),
+                x => Raise(RecordsInfoReceived, new RecordsInfoEventArgs(x.Imei, x.FlashType, x.DataBlocks)));
         }
 
         /// <summary>
@@ -539,18 +482,14 @@ namespace FM10XXConfigurator.Protocol
             Raise(FileTransmissionChanged, new FileTransmissionEventArgs(progress, state, packetsSent, packetsCount, result));
         }
 
+        /// <summary>
+        /// SecurityStatusChanged: Secured when a keyword was saved or changed, None when security went off,
+        /// Unknown when the device refused.
+        /// </summary>
         private void ChangeSecurity(IRequestPacket request)
         {
-            Enqueue(() =>
-            {
-                var response = Request(request, new ConfSecurityResponse());
-                if (response != null)
-                {
-                    var state = response.NewKeywordSaved || response.KeywordChanged ? SecurityState.Secured
-                        : response.SecurityOff ? SecurityState.None : SecurityState.Unknown;
-                    Raise(SecurityStatusChanged, new SecurityStatusEventArgs(state));
-                }
-            });
+            Enqueue(request, new ConfSecurityResponse(), x => Raise(SecurityStatusChanged, new SecurityStatusEventArgs(
+                x.NewKeywordSaved || x.KeywordChanged ? SecurityState.Secured : x.SecurityOff ? SecurityState.None : SecurityState.Unknown)));
         }
 
         private void RaiseSimPinState()
@@ -707,6 +646,21 @@ namespace FM10XXConfigurator.Protocol
         private void Enqueue(Action job)
         {
             _jobs.Add(job);
+        }
+
+        /// <summary>
+        /// Queues a request whose response, when it comes, is handed to answered.
+        /// </summary>
+        private void Enqueue<T>(IRequestPacket request, T response, Action<T> answered, TimeoutReason reason = TimeoutReason.Request)
+            where T : Response.ResponsePacketBase
+        {
+            Enqueue(() =>
+            {
+                if (Request(request, response, reason) != null)
+                {
+                    answered(response);
+                }
+            });
         }
 
         private void Run(Action job)
