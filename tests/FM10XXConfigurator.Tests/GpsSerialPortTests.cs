@@ -182,14 +182,18 @@ namespace FM10XXConfigurator.Tests
 				var blocks = events.Next<RecordsInfoEventArgs>().DataBlocks;
 				_port.ReadRecords(blocks);
 				var data = Enumerable.Range(0, blocks).Select(x => events.Next<RecordsDataReceivedEventArgs>()).ToList();
+				EventHandler<RecordsDataReceivedEventArgs> abortAfterFirstBlock = (sender, e) => _port.AbortRecords();
+				_port.RecordsDataReceived += abortAfterFirstBlock;
 				_port.ReadRecords(blocks);
-				_port.AbortRecords();
+				var first = events.Next<RecordsDataReceivedEventArgs>();
 				var aborted = events.Next<RecordsDataReceivedEventArgs>();
+				_port.RecordsDataReceived -= abortAfterFirstBlock;
 
 				Assert.Equal(3, blocks);
 				Assert.All(data, x => Assert.True(x.Success));
 				Assert.Equal(new[] { 1, 2, 3 }, data.Select(x => x.DataBlockNumber));
 				Assert.StartsWith("2024-05-01 08:00:00,25.279652", Encoding.ASCII.GetString(data[0].Data));
+				Assert.True(first.Success);
 				Assert.False(aborted.Success);
 				Assert.Null(aborted.Data);
 			}
