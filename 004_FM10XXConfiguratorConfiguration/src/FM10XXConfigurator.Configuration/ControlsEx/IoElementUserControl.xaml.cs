@@ -99,19 +99,19 @@ namespace FM10XXConfigurator.Configuration.ControlsEx
 
     private static readonly KeyValuePair<byte, string>[] Priorities = new[]
     {
-      new KeyValuePair<byte, string>(0, Resources.Priority_Low),
-      new KeyValuePair<byte, string>(1, Resources.Priority_High),
-      new KeyValuePair<byte, string>(2, Resources.Priority_Panic)
+      new KeyValuePair<byte, string>(0, Properties.Resources.Priority_Low),
+      new KeyValuePair<byte, string>(1, Properties.Resources.Priority_High),
+      new KeyValuePair<byte, string>(2, Properties.Resources.Priority_Panic)
     };
 
     private static readonly KeyValuePair<byte, string>[] Events = new[]
     {
-      new KeyValuePair<byte, string>(0, Resources.EventOnExit),
-      new KeyValuePair<byte, string>(1, Resources.EventOnEntrance),
-      new KeyValuePair<byte, string>(2, Resources.EventOnBoth),
-      new KeyValuePair<byte, string>(3, Resources.Monitoring),
-      new KeyValuePair<byte, string>(4, Resources.Hysteresis),
-      new KeyValuePair<byte, string>(5, Resources.OnChange)
+      new KeyValuePair<byte, string>(0, Properties.Resources.EventOnExit),
+      new KeyValuePair<byte, string>(1, Properties.Resources.EventOnEntrance),
+      new KeyValuePair<byte, string>(2, Properties.Resources.EventOnBoth),
+      new KeyValuePair<byte, string>(3, Properties.Resources.Monitoring),
+      new KeyValuePair<byte, string>(4, Properties.Resources.Hysteresis),
+      new KeyValuePair<byte, string>(5, Properties.Resources.OnChange)
     };
 
     public bool Enable
@@ -165,7 +165,7 @@ namespace FM10XXConfigurator.Configuration.ControlsEx
           case @"LowLevel":
           case @"HighLevel":
             if (HighLevel < LowLevel)
-              return Resources.HighLevelLowLevelWarning;
+              return Properties.Resources.HighLevelLowLevelWarning;
             break;
         }
           return null;

@@ -47,7 +47,7 @@ namespace FM10XXConfigurator.Configuration
         private int CountIoElementsSize()
         {
             int result = 0;
-            foreach (IoElement element in IoUserControl.IoElementCollection)
+            foreach (IoElement element in IoElement.Collection)
             {
                 DataRow currentRow = CurrentProfile.IO.Select("IOId=" + element.Id)[0];
                 IoStatus status = (IoStatus)System.Enum.ToObject(typeof(IoStatus), currentRow["Enable"]);

@@ -42,10 +42,17 @@ namespace FM10XXConfigurator.Configuration
                     return _control;
                 }
 
-                ConstructorInfo controlConstructor = ControlType.GetConstructor(new Type[] { });
-                if (controlConstructor != null)
+                try
                 {
-                    _control = controlConstructor.Invoke(new object[] { }) as Control;
+                    ConstructorInfo controlConstructor = ControlType.GetConstructor(new Type[] { });
+                    if (controlConstructor != null)
+                    {
+                        _control = controlConstructor.Invoke(new object[] { }) as Control;
+                    }
+                }
+                catch (TypeLoadException)
+                {
+                    // A panel hosting WPF can't be loaded where WPF is missing (Mono): it stays empty.
                 }
                 return _control;
             }

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using FM10XXConfigurator.Configuration.DataAcquisitionControls;
 using FM10XXConfigurator.Configuration.Extensions;
-using FM10XXConfigurator.Configuration.Microcontrollers;
 using FM10XXConfigurator.Configuration.Properties;
 
 namespace FM10XXConfigurator.Configuration

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using FM10XXConfigurator.Configuration.Extensions;
-using FM10XXConfigurator.Configuration.Microcontrollers;
 
 namespace FM10XXConfigurator.Configuration
 {

@@ -1,5 +1,3 @@
-using FM10XXConfigurator.Configuration.UI.UserControls;
-
 namespace FM10XXConfigurator.Configuration
 {
     partial class FeaturesControl

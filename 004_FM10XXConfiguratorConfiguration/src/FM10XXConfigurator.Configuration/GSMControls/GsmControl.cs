@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace FM10XXConfigurator.Configuration.GSMControls
+{
+    public sealed class GsmControl : Control
+    {
+        public GsmControl()
+        {
+        }
+    }
+}
