@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using FM10XXConfigurator.Common;
 using FM10XXConfigurator.Configuration.Extensions;
+using FM10XXConfigurator.Configuration.Properties;
 
 namespace FM10XXConfigurator.Configuration
 {
@@ -14,6 +15,12 @@ namespace FM10XXConfigurator.Configuration
 	public class ColumnsPanelUserControl : ConfigurationPanelUserControl, IConfigurationControl
 	{
 		#region Class Data
+
+		protected static readonly KeyValuePair<string, byte>[] EnableDisable =
+		{
+			new KeyValuePair<string, byte>(Resources.Disable, 0),
+			new KeyValuePair<string, byte>(Resources.Enable, 1)
+		};
 
 		private readonly Func<Profile, DataTable> _table;
 		private readonly List<Tuple<Control, string, string, int>> _columns = new List<Tuple<Control, string, string, int>>();
@@ -43,7 +50,7 @@ namespace FM10XXConfigurator.Configuration
 		{
 			var comboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 150 };
 			AddColumn(text, comboBox, "SelectedValue", column, row, null);
-			comboBox.Initialize(options);
+			comboBox.Initialize((KeyValuePair<string, byte>[])options.Clone());
 			return comboBox;
 		}
 

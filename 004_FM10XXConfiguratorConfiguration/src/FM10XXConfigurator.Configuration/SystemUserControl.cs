@@ -26,12 +26,6 @@ namespace FM10XXConfigurator.Configuration
 			new KeyValuePair<string, byte>(Resources.DigitalInput1, 1)
 		};
 
-		private static readonly KeyValuePair<string, byte>[] EnableDisable =
-		{
-			new KeyValuePair<string, byte>(Resources.Disable, 0),
-			new KeyValuePair<string, byte>(Resources.Enable, 1)
-		};
-
 		private static readonly KeyValuePair<string, byte>[] OffOn =
 		{
 			new KeyValuePair<string, byte>(Resources.Off, 0),
@@ -52,7 +46,7 @@ namespace FM10XXConfigurator.Configuration
 			AddComboBox("Movement Source", "ModeSwitch", MovementSources);
 			AddComboBox("Ignition Source", "IgnitionSource", IgnitionSources);
 			AddComboBox("Static Navigation", "StaticNavigation", EnableDisable);
-			AddComboBox("Saving/Sending without Time Sync", "SavingSendingWithoutSync", EnableDisable.Clone() as KeyValuePair<string, byte>[]);
+			AddComboBox("Saving/Sending without Time Sync", "SavingSendingWithoutSync", EnableDisable);
 			AddNumericUpDown("High Voltage Level", "HighVoltageLevel", 0, 30000, "mV");
 			AddNumericUpDown("Low Voltage Level", "LowVoltageLevel", 0, 30000, "mV");
 			AddComboBox("LED Indication", "LedIndication", OffOn);

@@ -5,12 +5,6 @@ namespace FM10XXConfigurator.Configuration.GSMControls
 {
 	public class GprsUserControl : ColumnsPanelUserControl
 	{
-		private static readonly KeyValuePair<string, byte>[] EnableDisable =
-		{
-			new KeyValuePair<string, byte>(Resources.Disable, 0),
-			new KeyValuePair<string, byte>(Resources.Enable, 1)
-		};
-
 		private static readonly KeyValuePair<string, byte>[] Protocols =
 		{
 			new KeyValuePair<string, byte>(Resources.Protocol_TCP, 0),
@@ -29,7 +23,7 @@ namespace FM10XXConfigurator.Configuration.GSMControls
 			AddComboBox("Protocol", "MainProtocol", Protocols);
 			AddTextBox("Backup Domain", "BackupServerDomain", 50);
 			AddNumericUpDown("Backup Port", "BackupServerPort", 0, 65535, string.Empty);
-			AddComboBox("Backup Protocol", "BackupProtocol", Protocols.Clone() as KeyValuePair<string, byte>[]);
+			AddComboBox("Backup Protocol", "BackupProtocol", Protocols);
 		}
 	}
 }
