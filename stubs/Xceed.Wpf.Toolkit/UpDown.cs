@@ -43,9 +43,10 @@ namespace Xceed.Wpf.Toolkit
 		private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
 		{
 			var box = (UpDownBase<T>)d;
-			var text = e.NewValue == null ? string.Empty : string.Format(CultureInfo.InvariantCulture, "{0}", e.NewValue);
-			if (box.Text != text)
-				box.Text = text;
+			T shown;
+			if (box.TryParse(box.Text, out shown) && Equals(shown, e.NewValue))
+				return;
+			box.Text = e.NewValue == null ? string.Empty : string.Format(CultureInfo.InvariantCulture, "{0}", e.NewValue);
 		}
 
 		protected override void OnTextChanged(TextChangedEventArgs e)

@@ -85,7 +85,7 @@ namespace FM10XXConfigurator.Configuration.GSMControls
 
 			RowView["Enable"] = configuration.Enable;
 			RowView["NumberIndex"] = configuration.NumberIndex;
-			RowView["Text"] = configuration.SmsText;
+			RowView["Text"] = configuration.SmsText ?? string.Empty;
 		}
 
 		[NotifyPropertyChangedInvocator]
