@@ -7,6 +7,9 @@ using System.Threading;
 using System.Windows.Forms;
 using FM10XXConfigurator.Common;
 
+// The panels, the map and the serial port are one per program: the tests take them in turn.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace FM10XXConfigurator.Tests
 {
 	/// <summary>
