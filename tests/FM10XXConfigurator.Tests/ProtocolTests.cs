@@ -65,7 +65,7 @@ namespace FM10XXConfigurator.Tests
 		[Fact]
 		public void MalformedLineIsReportedAndReplacedByItsDefault()
 		{
-			var builder = Fill(DeviceLines.Replace("P:SSystem:0,120,1,2,0,1,28000,11000,1,0,0,0", "P:SSystem:0,120,1,2,0,1,28000,11000,1,0"));
+			var builder = Fill(DeviceLines.Replace("P:SSystem:0,120,1,1,0,1,28000,11000,1,0,0,0", "P:SSystem:0,120,1,1,0,1,28000,11000,1,0"));
 
 			Assert.True(builder.ContainsInvalidFillers);
 			Assert.Equal(0, builder.BuildProfile().System.Count);
