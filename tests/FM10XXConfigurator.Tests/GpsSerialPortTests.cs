@@ -19,7 +19,7 @@ namespace FM10XXConfigurator.Tests
 	/// </summary>
 	public class GpsSerialPortTests
 	{
-		private const string PortName = "/dev/ttyUSB91";
+		internal const string PortName = "/dev/ttyUSB91";
 
 		private readonly GpsSerialPort _port = GpsSerialPort.Instance;
 
@@ -299,7 +299,7 @@ namespace FM10XXConfigurator.Tests
 		/// <summary>
 		/// socat's pseudo-terminal pair with the device stand-in on its other end.
 		/// </summary>
-		private sealed class DeviceStandIn : IDisposable
+		internal sealed class DeviceStandIn : IDisposable
 		{
 			private const string DevicePath = "/tmp/fm-device91";
 

@@ -108,6 +108,33 @@ namespace FM10XXConfigurator.Tests
 		}
 
 		/// <summary>
+		/// Runs an action that opens modal forms and lets a timer of this thread answer each: the texts of
+		/// the forms it answered come back.
+		/// </summary>
+		public static List<string> AnsweringModals(Action action, Action<Form> answer = null)
+		{
+			var shown = new List<string>();
+			using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+			{
+				timer.Tick += delegate
+				{
+					var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
+					if (box == null)
+						return;
+					shown.AddRange(box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+						.Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(box)).Concat(AllControls(box).Select(x => x.Text)));
+					if (answer != null && AllControls(box).OfType<TextBox>().Any())
+						answer(box);
+					else
+						box.Close();
+				};
+				timer.Start();
+				action();
+			}
+			return shown;
+		}
+
+		/// <summary>
 		/// Lets the panel shown in a form handle its queued messages.
 		/// </summary>
 		public static void Pump(int milliseconds = 300)

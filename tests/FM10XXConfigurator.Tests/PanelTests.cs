@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
@@ -197,9 +198,9 @@ namespace FM10XXConfigurator.Tests
 		/// </summary>
 		public class NoRoomTrip : MarshalByRefObject
 		{
-			public Tuple<string[], int, byte> EnableTrip()
+			public Tuple<List<string>, int, byte> EnableTrip()
 			{
-				Tuple<string[], int, byte> result = null;
+				Tuple<List<string>, int, byte> result = null;
 				OnUiThread(() =>
 				{
 					var profile = FilledProfile();
@@ -207,24 +208,8 @@ namespace FM10XXConfigurator.Tests
 					ConfigControlManager.Instance.SetProfile(profile);
 					var panel = ConfigControlManager.Instance[typeof(TripUserControl)];
 					var comboBox = Find<ComboBox>(panel, "tripDetectionStatusComboBox");
-					var shown = new string[0];
-					Shown(panel, () =>
-					{
-						using (var timer = new Timer { Interval = 100 })
-						{
-							timer.Tick += delegate
-							{
-								var box = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal);
-								if (box == null)
-									return;
-								shown = box.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-									.Where(x => x.FieldType == typeof(string)).Select(x => (string)x.GetValue(box)).ToArray();
-								box.Close();
-							};
-							timer.Start();
-							comboBox.SelectedIndex = 1;
-						}
-					});
+					var shown = new List<string>();
+					Shown(panel, () => shown = AnsweringModals(() => comboBox.SelectedIndex = 1));
 					ConfigControlManager.Instance.CommitData();
 					result = Tuple.Create(shown, comboBox.SelectedIndex, profile.Trip[0].Enable);
 				});
