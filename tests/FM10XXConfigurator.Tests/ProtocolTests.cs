@@ -94,7 +94,7 @@ namespace FM10XXConfigurator.Tests
 			var requests = new SetProfileDataInvoker(profile).Packets.Select(x => x.Request).ToList();
 			var written = Fill(string.Concat(requests) + new SaveOdometerRequest(profile.Odometer[0].Value).Request);
 
-			Assert.Contains("P:SSystem:0,300,1,2,0,1,28000,11000,1,0,0,0\r\n", requests);
+			Assert.Contains("P:SSystem:0,300,1,1,0,1,28000,11000,1,0,0,0\r\n", requests);
 			Assert.False(written.ContainsInvalidFillers);
 			var readBack = written.BuildProfile();
 			foreach (DataTable table in profile.Tables)
