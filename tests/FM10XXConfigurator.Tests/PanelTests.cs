@@ -44,7 +44,8 @@ namespace FM10XXConfigurator.Tests
 				var checkedColumns = 0;
 				Shown(manager[panelType], () =>
 				{
-					foreach (var control in AllControls(manager[panelType]))
+					// what the user sees: the Geofence panel hides the other shape's boxes, which share its columns
+					foreach (var control in AllControls(manager[panelType]).Where(x => x.Visible))
 					{
 						foreach (var binding in control.DataBindings.Cast<Binding>().ToList())
 						{

@@ -196,6 +196,7 @@ namespace FM10XXConfigurator.Configuration
             rTextBox.DataBindings.Add("Text", _frameBindingSource, "X2");
             rTextBox.DataBindings[0].DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             rTextBox.TextChanged += textBox_TextChanged;
+            shapeTypeComboBox_SelectedValueChanged(shapeTypeComboBox, EventArgs.Empty);
 
             _frameBindingSource.Position = geofencingZoneComboBox.SelectedIndex;
 
@@ -218,6 +219,13 @@ namespace FM10XXConfigurator.Configuration
             xTextBox.DataBindings.Clear();
             yTextBox.DataBindings.Clear();
             rTextBox.DataBindings.Clear();
+
+            // Under Mono a cleared binding still follows its source's row: the old sources are emptied
+            if (_frameBindingSource != null)
+                {
+                _geofencingBindingSource.DataSource = null;
+                _frameBindingSource.DataSource = null;
+                }
             }
 
         private void zoneComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -272,6 +280,17 @@ namespace FM10XXConfigurator.Configuration
                         }
                     }
                     break;
+                }
+
+            // X2 is the circle's radius or the rectangle's longitude: only the box shown writes it, the other would round or clamp it
+            var circle = (byte)shapeTypeComboBox.SelectedValue == 0;
+            foreach (Binding binding in x2TextBox.DataBindings)
+                {
+                binding.DataSourceUpdateMode = circle ? DataSourceUpdateMode.Never : DataSourceUpdateMode.OnPropertyChanged;
+                }
+            foreach (Binding binding in rTextBox.DataBindings)
+                {
+                binding.DataSourceUpdateMode = circle ? DataSourceUpdateMode.OnPropertyChanged : DataSourceUpdateMode.Never;
                 }
             }
 
