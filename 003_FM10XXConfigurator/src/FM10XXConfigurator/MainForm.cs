@@ -562,11 +562,11 @@ namespace FM10XXConfigurator
             Controls.Add(_splitContainer);
             Controls.Add(_toolStrip);
             Controls.Add(_statusStrip);
-            _splitContainer.SplitterDistance = 200;
             _splitContainer.Panel1.ResumeLayout(false);
             _splitContainer.ResumeLayout(false);
             ResumeLayout(false);
             PerformLayout();
+            _splitContainer.SplitterDistance = 200;
         }
     }
 }
