@@ -93,7 +93,7 @@ namespace DeviceStandIn
 			{
 				return;
 			}
-			var argument = request.Substring(request.IndexOf(':') + 1);
+			var argument = request.Substring(request.LastIndexOf(':') + 1);
 			switch (request)
 			{
 				case "P:get_profile1":
@@ -107,15 +107,6 @@ namespace DeviceStandIn
 					return;
 				case "P:Flash:":
 					Send("[PARAM.PARSER]->Engine Profile Reloaded" + CRLF);
-					return;
-				case ".version":
-					Send("version:" + Firmware + CRLF);
-					return;
-				case ".get_hw":
-					Send("hw:FM1100 rev.C" + CRLF);
-					return;
-				case ".info":
-					Send("[INFO]-[DEVICE]: Code Version: " + Firmware + " rev 45" + CRLF);
 					return;
 				case ".reset":
 					Send("CPU reset has been initiated" + CRLF);

@@ -59,27 +59,6 @@ namespace FM10XXConfigurator.Tests
 		}
 
 		[Fact]
-		public void WrittenProfileIsReadBack()
-		{
-			using (new DeviceStandIn())
-			using (var events = new Recorder())
-			{
-				var profile = ReadProfile(events);
-				Assert.Equal(120u, profile.System[0].SleepTMO);
-				profile.System[0].SleepTMO = 300;
-				profile.Frame[2].X1 = 27;
-				profile.Scenarios[0].MaxAccelerationForce = 0.5;
-				_port.WriteProfile(profile);
-				Assert.True(events.Next<ProfileSentEventArgs>().Sent);
-
-				var readBack = ReadProfile(events);
-				Assert.Equal(300u, readBack.System[0].SleepTMO);
-				Assert.Equal(27.0, readBack.Frame[2].X1);
-				Assert.Equal(0.5, readBack.Scenarios[0].MaxAccelerationForce);
-			}
-		}
-
-		[Fact]
 		public void MalformedPacketIsReplacedByItsDefaultAndReported()
 		{
 			var path = Path.GetTempFileName();
@@ -98,19 +77,16 @@ namespace FM10XXConfigurator.Tests
 		}
 
 		[Fact]
-		public void OdometerIsSavedAndObdInfoRead()
+		public void ObdInfoIsRead()
 		{
 			using (new DeviceStandIn())
 			using (var events = new Recorder())
 			{
 				Connect(events);
-				_port.SaveOdometer(777);
-				Assert.True(events.Next<OdometerSavedEventArgs>().Saved);
 				_port.ReadObdInfo();
 				var obd = events.Next<ObdInfoEventArgs>();
 				var pids = events.Next<PidMasksReceivedEventArgs>().PidMasks;
 
-				Assert.Equal(777, ReadProfile(events).Odometer[0].Value);
 				Assert.Equal("WVWZZZ1JZXW000001", obd.Vin);
 				Assert.Equal(3197571072u, pids.Pids01_20);
 			}
@@ -126,7 +102,10 @@ namespace FM10XXConfigurator.Tests
 				_port.AddKeyword("secret", "secret");
 				Assert.Equal(SecurityState.Secured, events.Next<SecurityStatusEventArgs>().SecurityStatus);
 				_port.ResetDevice();
-				Assert.True(events.Next<DeviceResetEventArgs>().LoginRequired);
+				var reset = events.Next<DeviceResetEventArgs>();
+				Assert.Equal("01.02.03", reset.CodeVersion);
+				Assert.Equal(PortName, reset.PortName);
+				Assert.True(reset.LoginRequired);
 				_port.Login("wrong");
 				Assert.Equal(4, events.Next<FM11XXFoundEventArgs>().LoginCount);
 				_port.Login("secret");
@@ -152,22 +131,7 @@ namespace FM10XXConfigurator.Tests
 				var registered = events.Next<SimPinEventArgs>();
 
 				Assert.Equal(PinState.Success, registered.PinState);
-				Assert.Contains("1234", registered.State);
-			}
-		}
-
-		[Fact]
-		public void DeviceIsResetAndBack()
-		{
-			using (new DeviceStandIn())
-			using (var events = new Recorder())
-			{
-				Connect(events);
-				_port.ResetDevice();
-				var reset = events.Next<DeviceResetEventArgs>();
-
-				Assert.Equal("01.02.03", reset.CodeVersion);
-				Assert.Equal(PortName, reset.PortName);
+				Assert.Equal("WORKING,PIN 1234", registered.State);
 			}
 		}
 
@@ -219,12 +183,15 @@ namespace FM10XXConfigurator.Tests
 				Assert.Equal(5, last.PacketsSent);
 				Assert.Contains("3000 bytes", device.WaitForOutput("received"));
 			}
-			File.WriteAllBytes(path, new byte[256 * 1024]);
 			using (var events = new Recorder())
 			{
+				// no device on the port: the upload fails before the first packet
 				_port.UpdateFirmware(path);
+				var failed = events.Next<FileTransmissionEventArgs>();
 
-				Assert.Equal(TransmissionResult.FileTooBig, events.Next<FileTransmissionEventArgs>().Result);
+				Assert.Equal(TransmissionResult.Failed, failed.Result);
+				Assert.Equal(0, failed.PacketsSent);
+				Assert.Equal(0, failed.ProgressPercentage);
 			}
 			File.Delete(path);
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Resources;
@@ -18,7 +19,7 @@ namespace FM10XXConfigurator.Tests
 		private static readonly ResourceManager Texts = new ResourceManager("FM10XXConfigurator.Properties.Resources", typeof(MainForm).Assembly);
 
 		[Fact]
-		public void TreeHoldsEveryPanelAndTowingAndTripButtonsJumpToTheirNodes()
+		public void TowingAndTripButtonsJumpToTheirNodes()
 		{
 			var path = Path.GetTempFileName();
 			var profile = FilledProfile();
@@ -26,23 +27,16 @@ namespace FM10XXConfigurator.Tests
 			profile.WriteXml(path);
 			OnWindow(form =>
 			{
-				var tree = AllControls(form).OfType<TreeView>().Single();
-				var nodes = tree.Nodes.Cast<TreeNode>().SelectMany(x => new[] { x }.Concat(x.Nodes.Cast<TreeNode>())).ToList();
-				Assert.Equal(ConfigControlManager.SupportedControls.Select(x => x.FriendlyName), nodes.Select(x => x.Text));
 				form.LoadProfileFile(path);
 
-				Func<string, string> jump = (button) =>
+				Func<Type, string, string> jump = (panel, button) =>
 				{
-					var panel = form.Controls.OfType<SplitContainer>().Single().Panel2.Controls[0];
-					AllControls(panel).OfType<Button>().Single(x => x.Name == button).PerformClick();
-					return ((ConfigControlDescription)tree.SelectedNode.Tag).ControlTypeName;
+					AllControls(Select(form, panel)).OfType<Button>().Single(x => x.Name == button).PerformClick();
+					return ((ConfigControlDescription)AllControls(form).OfType<TreeView>().Single().SelectedNode.Tag).ControlTypeName;
 				};
-				tree.SelectedNode = nodes.Single(x => ((ConfigControlDescription)x.Tag).ControlType == typeof(TowingUserControl));
-				Assert.Equal("SmsEventsShellUserControl", jump("smsEventsButton"));
-				tree.SelectedNode = nodes.Single(x => ((ConfigControlDescription)x.Tag).ControlType == typeof(TowingUserControl));
-				Assert.Equal("SmsUserControl", jump("towingSetNumberButton"));
-				tree.SelectedNode = nodes.Single(x => ((ConfigControlDescription)x.Tag).ControlType == typeof(TripUserControl));
-				Assert.Equal("IoUserControlShell", jump("ioElementsButton"));
+				Assert.Equal("SmsEventsShellUserControl", jump(typeof(TowingUserControl), "smsEventsButton"));
+				Assert.Equal("SmsUserControl", jump(typeof(TowingUserControl), "towingSetNumberButton"));
+				Assert.Equal("IoUserControlShell", jump(typeof(TripUserControl), "ioElementsButton"));
 			});
 			File.Delete(path);
 		}
@@ -72,38 +66,46 @@ namespace FM10XXConfigurator.Tests
 		[Fact]
 		public void ConnectReadWriteAndOdometerReachTheDevice()
 		{
-			using (var device = new GpsSerialPortTests.DeviceStandIn())
+			using (new GpsSerialPortTests.DeviceStandIn())
 			{
 				OnWindow(form =>
 				{
 					Connect(form);
 					Click(form, "Get Current Parameters");
 					WaitFor(() => Status(form) == Texts.GetString("ProfileReceived"));
+					var written = GpsSerialPort.Instance.Profile;
 					var sleep = Bound<NumericUpDown>(typeof(SystemUserControl), "SleepTMO");
 					Assert.Equal(120, sleep.Value);
 
+					var trip = Select(form, typeof(TripUserControl));
+					AllControls(trip).OfType<NumericUpDown>().Single(x => x.Name == "odometerNumericUpDown").Value = 777;
+					AllControls(trip).OfType<Button>().Single(x => x.Name == "setOdometerButton").PerformClick();
+					WaitFor(() => Status(form) == Texts.GetString("ParametersWritten"));
 					sleep.Value = 300;
+					// what the OBD and SMS events panels would change, which do not run without WPF
+					written.ObdList[1].Pid = 12;
+					written.SmsEvent[53].Text = "Last event";
 					Click(form, "Save to Device");
 					WaitFor(() => Status(form) == Texts.GetString("ParametersSaved"));
 					Click(form, "Get Current Parameters");
 					WaitFor(() => Status(form) == Texts.GetString("ProfileReceived"));
-					Assert.Equal(300u, GpsSerialPort.Instance.Profile.System[0].SleepTMO);
-
-					var trip = ConfigControlManager.Instance[typeof(TripUserControl)];
-					AllControls(trip).OfType<NumericUpDown>().Single(x => x.Name == "odometerNumericUpDown").Value = 777;
-					AllControls(trip).OfType<Button>().Single(x => x.Name == "setOdometerButton").PerformClick();
-					WaitFor(() => Status(form) == Texts.GetString("ParametersWritten"));
+					var readBack = GpsSerialPort.Instance.Profile;
+					Assert.Equal(300u, readBack.System[0].SleepTMO);
+					Assert.Equal(777, readBack.Odometer[0].Value);
+					foreach (DataTable table in written.Tables)
+					{
+						Assert.Equal(table.Rows.Cast<DataRow>().Select(x => x.ItemArray), readBack.Tables[table.TableName].Rows.Cast<DataRow>().Select(x => x.ItemArray));
+					}
 
 					Click(form, Texts.GetString("Disconnect"));
 					Assert.Empty(form.Controls.OfType<SplitContainer>().Single().Panel2.Controls);
 					Assert.Equal(Texts.GetString("Connect"), Item(form, Texts.GetString("Connect")).Text);
 				});
-				Assert.NotNull(device.WaitForOutput("S:ODO:777"));
 			}
 		}
 
 		[Fact]
-		public void KeywordSimPinAndFirmwareJobsCatchTheUsersMistakes()
+		public void KeywordSimPinResetAndFirmwareJobsFromTheDeviceMenu()
 		{
 			var firmware = Path.GetTempFileName();
 			File.WriteAllBytes(firmware, new byte[256 * 1024]);
@@ -123,6 +125,15 @@ namespace FM10XXConfigurator.Tests
 					Assert.Contains(Texts.GetString("PinLenght"), shown);
 					AnsweringModals(() => Menu(form, "Register SIM PIN"), Answer("1234"));
 					WaitFor(() => Status(form).StartsWith("SIM PIN"));
+
+					// back from a reset the device asks for the keyword again, as at Connect
+					AnsweringModals(() =>
+					{
+						Menu(form, "Reset Device");
+						WaitFor(() => Status(form).Contains("356307042441013"));
+					}, Answer("secret"));
+					Click(form, "Get Current Parameters");
+					WaitFor(() => Status(form) == Texts.GetString("ProfileReceived"));
 
 					var ended = false;
 					GpsSerialPort.Instance.FileTransmissionChanged += (s, e) => ended |= e.Result != TransmissionResult.None;
@@ -167,6 +178,17 @@ namespace FM10XXConfigurator.Tests
 			Assert.Equal(GpsSerialPortTests.PortName, device.PortName);
 			AllControls(device).OfType<Button>().Single(x => x.Name == "ActionButton").PerformClick();
 			WaitFor(() => Item(form, "Get Current Parameters").Enabled);
+		}
+
+		/// <summary>
+		/// Selects a panel's node in the tree: the panel shown.
+		/// </summary>
+		private static Control Select(MainForm form, Type panel)
+		{
+			var tree = AllControls(form).OfType<TreeView>().Single();
+			tree.SelectedNode = tree.Nodes.Cast<TreeNode>().SelectMany(x => new[] { x }.Concat(x.Nodes.Cast<TreeNode>()))
+				.Single(x => ((ConfigControlDescription)x.Tag).ControlType == panel);
+			return form.Controls.OfType<SplitContainer>().Single().Panel2.Controls[0];
 		}
 
 		private static ToolStripItem Item(MainForm form, string text)

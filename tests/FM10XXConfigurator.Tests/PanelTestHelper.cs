@@ -95,6 +95,7 @@ namespace FM10XXConfigurator.Tests
 			using (var form = new Form { ClientSize = new System.Drawing.Size(1100, 650) })
 			{
 				form.Controls.Add(panel);
+				panel.Visible = true;
 				form.Show();
 				Pump();
 				try { action(); }

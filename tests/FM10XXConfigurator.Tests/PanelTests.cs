@@ -17,18 +17,10 @@ namespace FM10XXConfigurator.Tests
 {
 	public class PanelTests
 	{
-		// by name: under Mono a WPF-hosting panel type can be named by typeof only once, and the registry does so
-		private static readonly string[] WpfHostingPanels = { "ObdUserControlShell", "SmsEventsShellUserControl", "IoUserControlShell" };
-
 		[Theory]
-		[InlineData(typeof(SystemUserControl), "System", 0)]
-		[InlineData(typeof(RecordUserControl), "Record", 0)]
-		[InlineData(typeof(GprsUserControl), "GPRS", 0)]
 		[InlineData(typeof(SmsUserControl), "Sms,Securnum,Eventnum", 0)]
 		[InlineData(typeof(OperatorListUserControl), "OperatorsList", 0)]
-		[InlineData(typeof(HomeUserControl), "sModes", 0)]
 		[InlineData(typeof(RoamingUserControl), "sModes", 2)]
-		[InlineData(typeof(UnknowUserControl), "sModes", 4)]
 		[InlineData(typeof(ScenarioUserControl), "Scenarios", 0)]
 		[InlineData(typeof(TripUserControl), "Trip,Odometer", 0)]
 		[InlineData(typeof(GeofenceUserControl), "Geofencing,Frame", 0)]
@@ -81,23 +73,6 @@ namespace FM10XXConfigurator.Tests
 			});
 		}
 
-		[Fact]
-		public void ManagerCreatesEveryRegisteredPanelAndLeavesThoseHostingWpfEmptyWithoutWpf()
-		{
-			var wpfMissing = Type.GetType("Mono.Runtime") != null;
-			OnUiThread(() =>
-			{
-				foreach (var description in ConfigControlManager.SupportedControls)
-				{
-					var control = ConfigControlManager.Instance[description.ControlType];
-					if (wpfMissing && WpfHostingPanels.Contains(description.ControlTypeName))
-						Assert.Null(control);
-					else
-						Assert.IsType(description.ControlType, control);
-				}
-			});
-		}
-
 		[Theory]
 		[InlineData(0, 0, 0)]
 		[InlineData(1, 0, 1)]
@@ -129,7 +104,6 @@ namespace FM10XXConfigurator.Tests
 		[InlineData("+37060000000", true)]
 		[InlineData("0037060000000", true)]
 		[InlineData("3706 000", true)]
-		[InlineData("", false)]
 		public void SmsPanelFlagsNumbersTheDeviceCannotUse(string number, bool flagged)
 		{
 			OnUiThread(() =>

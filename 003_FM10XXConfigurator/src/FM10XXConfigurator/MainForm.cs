@@ -21,6 +21,7 @@ namespace FM10XXConfigurator
         private const int KeywordMaxLength = 10;
 
         private readonly GpsSerialPort _gpsSerialPort = GpsSerialPort.Instance;
+        private readonly Control _obdPanel;
         private Profile _profile;
         private bool _connected;
         private FileStream _recordsFile;
@@ -61,10 +62,10 @@ namespace FM10XXConfigurator
             }
             _navigationTreeView.ExpandAll();
 
-            Control obdPanel = ConfigControlManager.Instance[FindDescription("ObdUserControlShell").ControlType];
-            if (obdPanel != null)
+            _obdPanel = ConfigControlManager.Instance[FindDescription("ObdUserControlShell").ControlType];
+            if (_obdPanel != null)
             {
-                HandleObdScan(obdPanel);
+                HandleObdScan(_obdPanel);
             }
 
             _gpsSerialPort.DeviceFound += (s, e) => OnUi(() => AddDevice(e));
@@ -79,7 +80,7 @@ namespace FM10XXConfigurator
             _gpsSerialPort.OdometerSaved += (s, e) => OnUi(() => SetStatus(e.Saved ? Resources.ParametersWritten : Resources.ParametersNotLoaded));
             _gpsSerialPort.SecurityStatusChanged += (s, e) => OnUi(() => SetStatus("Configurator security: " + e.SecurityStatus));
             _gpsSerialPort.SimPinReceived += (s, e) => OnUi(() => SetStatus("SIM PIN: " + e.State));
-            _gpsSerialPort.DeviceReset += (s, e) => OnUi(() => SetStatus(e.PortName + ": " + e.CodeVersion));
+            _gpsSerialPort.DeviceReset += (s, e) => OnUi(() => OnDeviceReset(e));
             _gpsSerialPort.RecordsInfoReceived += (s, e) => OnUi(() => OnRecordsInfoReceived(e));
             _gpsSerialPort.RecordsDataReceived += (s, e) => OnUi(() => OnRecordsDataReceived(e));
             _gpsSerialPort.FileTransmissionChanged += (s, e) => OnUi(() => OnFileTransmissionChanged(e));
@@ -125,22 +126,43 @@ namespace FM10XXConfigurator
 
         private void ShowSelectedPanel()
         {
-            _splitContainer.Panel2.Controls.Clear();
             if (_profile == null || _navigationTreeView.SelectedNode == null)
             {
+                ShowPanel(null);
                 return;
             }
             var description = (ConfigControlDescription)_navigationTreeView.SelectedNode.Tag;
-            Control control = ConfigControlManager.Instance[description.ControlType]
-                ?? new Label { Text = Resources.NotAvailable, TextAlign = ContentAlignment.MiddleCenter };
-            control.Dock = DockStyle.Fill;
-            _splitContainer.Panel2.Controls.Add(control);
+            ShowPanel(ConfigControlManager.Instance[description.ControlType]
+                ?? new Label { Text = Resources.NotAvailable, TextAlign = ContentAlignment.MiddleCenter });
+        }
+
+        /// <summary>
+        /// Hides the shown panel before taking it out and shows the new one once it is in, so that their VisibleChanged hooks run.
+        /// </summary>
+        private void ShowPanel(Control control)
+        {
+            foreach (Control shown in _splitContainer.Panel2.Controls)
+            {
+                shown.Visible = false;
+            }
+            _splitContainer.Panel2.Controls.Clear();
+            if (control != null)
+            {
+                control.Dock = DockStyle.Fill;
+                _splitContainer.Panel2.Controls.Add(control);
+                control.Visible = true;
+            }
         }
 
         // Kept apart: the OBD panel's type loads only where WPF does.
         private void HandleObdScan(Control obdPanel)
         {
             ((ObdUserControlShell)obdPanel).ScanInitiated += (s, e) => _gpsSerialPort.ReadObdInfo();
+        }
+
+        private static void ResetObdInfo(Control obdPanel)
+        {
+            ((ObdUserControlShell)obdPanel).ResetObdInfo();
         }
 
         #endregion
@@ -235,13 +257,16 @@ namespace FM10XXConfigurator
                 _connected = false;
                 ConfigControlManager.Instance.DropProfile();
                 _profile = null;
+                if (_obdPanel != null)
+                {
+                    ResetObdInfo(_obdPanel);
+                }
                 ShowSelectedPanel();
                 UpdateDeviceButtons();
                 return;
             }
             _devicesPanel.Controls.Clear();
-            _splitContainer.Panel2.Controls.Clear();
-            _splitContainer.Panel2.Controls.Add(_devicesPanel);
+            ShowPanel(_devicesPanel);
             _connectButton.Enabled = false;
             _gpsSerialPort.FindDevices();
         }
@@ -265,26 +290,44 @@ namespace FM10XXConfigurator
 
         private void OnConnected(FM11XXFoundEventArgs e)
         {
-            if (e.SecuritySatus == SecurityState.Locked)
+            if (AskLogin(e.SecuritySatus, e.LoginRequired, e.LoginCount))
             {
-                _gpsSerialPort.ReadCode();
-                return;
-            }
-            if (e.LoginRequired)
-            {
-                string[] keyword = Prompt(Resources.Connect, string.Format("Keyword ({0} tries left)", e.LoginCount));
-                if (keyword == null)
-                {
-                    _gpsSerialPort.Disconnect();
-                    return;
-                }
-                _gpsSerialPort.Login(keyword[0]);
                 return;
             }
             _connected = true;
             SetStatus(string.Format("{0}: {1} {2}", _gpsSerialPort.PortName, e.IMEI, e.FirmwareVersion));
             ShowSelectedPanel();
             UpdateDeviceButtons();
+        }
+
+        private void OnDeviceReset(DeviceResetEventArgs e)
+        {
+            SetStatus(e.PortName + ": " + e.CodeVersion);
+            AskLogin(e.Security, e.LoginRequired, e.LoginCounter);
+        }
+
+        /// <summary>
+        /// Asks for the unlock key of a locked device or for the keyword of one that requires a login; false when neither is needed.
+        /// </summary>
+        private bool AskLogin(SecurityState security, bool loginRequired, byte loginCount)
+        {
+            if (security == SecurityState.Locked)
+            {
+                _gpsSerialPort.ReadCode();
+                return true;
+            }
+            if (!loginRequired)
+            {
+                return false;
+            }
+            string[] keyword = Prompt(Resources.Connect, string.Format("Keyword ({0} tries left)", loginCount));
+            if (keyword == null)
+            {
+                _gpsSerialPort.Disconnect();
+                return true;
+            }
+            _gpsSerialPort.Login(keyword[0]);
+            return true;
         }
 
         private void OnCodeReceived(CodeEventArgs e)

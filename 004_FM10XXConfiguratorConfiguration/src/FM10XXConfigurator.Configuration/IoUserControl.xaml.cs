@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using FM10XXConfigurator.Common;
@@ -17,6 +18,7 @@ namespace FM10XXConfigurator.Configuration
 		{
 			InitializeComponent();
 			_ioElementUserControls = IoElement.Collection.Select(x => new IoElementUserControl(x)).Where(x => x.Visible).ToList();
+			_ioElementUserControls.ForEach(x => x.EnableChanged += IoElementEnableChanged);
 			ElementsItemsControl.ItemsSource = _ioElementUserControls;
 		}
 
@@ -24,6 +26,19 @@ namespace FM10XXConfigurator.Configuration
 		{
 			foreach (var ioElementUserControl in _ioElementUserControls)
 				ioElementUserControl.SetDataBindings(profile);
+		}
+
+		/// <summary>
+		/// The record space rule of the other panels: an element ticked when no bytes are left is turned back.
+		/// </summary>
+		private static void IoElementEnableChanged(object sender, EventArgs e)
+		{
+			var ioElementUserControl = (IoElementUserControl)sender;
+			if (ioElementUserControl.Enable && BytesAvailable.Instance.Calculate() < 0)
+			{
+				System.Windows.MessageBox.Show(Properties.Resources.NotEnoughSpace);
+				ioElementUserControl.Enable = false;
+			}
 		}
 	}
 }

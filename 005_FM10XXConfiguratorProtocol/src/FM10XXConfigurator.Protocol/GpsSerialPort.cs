@@ -79,12 +79,6 @@ namespace FM10XXConfigurator.Protocol
 
         public event EventHandler<DeviceResetEventArgs> DeviceReset;
 
-        public event EventHandler<VersionRecievedEventArgs> VersionReceived;
-
-        public event EventHandler<HwVersionRecievedEventArgs> HwVersionReceived;
-
-        public event EventHandler<InfoRecievedEventArgs> InfoReceived;
-
         public event EventHandler<RecordsInfoEventArgs> RecordsInfoReceived;
 
         public event EventHandler<RecordsDataReceivedEventArgs> RecordsDataReceived;
@@ -100,19 +94,6 @@ namespace FM10XXConfigurator.Protocol
         /// Gets the profile last received from the device.
         /// </summary>
         public Profile Profile { get; private set; }
-
-        /// <summary>
-        /// Gets a complete profile of the default values of the device's profile packets.
-        /// </summary>
-        public static Profile GetDefaultProfile()
-        {
-            return new ProfileBuilder(CreateFillers()).BuildProfile(true);
-        }
-
-        internal static IList<IFillProfile> CreateFillers()
-        {
-            return CreateProfileFillers().Concat(CreateGlobalProfileFillers()).ToList();
-        }
 
         private static IList<IFillProfile> CreateProfileFillers()
         {
@@ -319,22 +300,6 @@ namespace FM10XXConfigurator.Protocol
             });
         }
 
-        public void ReadVersion()
-        {
-            Enqueue(new VersionRequest(), new Response.VersionResponse(), x => Raise(VersionReceived, new VersionRecievedEventArgs(x.FirmwareVersion)));
-        }
-
-        public void ReadHardwareVersion()
-        {
-            Enqueue(new GetHardwareRequest(), new HardwareVersionResponse(), x => Raise(HwVersionReceived, new HwVersionRecievedEventArgs(x.HardwareVersion)));
-        }
-
-        public void ReadInfo()
-        {
-            var request = new InfoRequest();
-            Enqueue(request, request.ResponsePacket, x => Raise(InfoReceived, new InfoRecievedEventArgs(x.VersionWithRevision)));
-        }
-
         public void ReadRecordsInfo()
         {
             Enqueue(new RecordsInfoRequest(), new RecordsInfoResponse(),
@@ -406,14 +371,16 @@ namespace FM10XXConfigurator.Protocol
                         ex is IOException || ex is UnauthorizedAccessException ? TransmissionResult.Failed : TransmissionResult.FileTooBig);
                     return;
                 }
-                var result = Send(new UartBootModeSetRequest()) ? SendFile(packets) : TransmissionResult.Failed;
-                RaiseTransmission(100, result == TransmissionResult.Success ? TransmissionState.FileTransmitted : TransmissionState.TransmissionEnded,
-                    packets.Count, packets.Count, result);
+                int sent = 0;
+                var result = Send(new UartBootModeSetRequest()) ? SendFile(packets, out sent) : TransmissionResult.Failed;
+                RaiseTransmission(sent * 100 / packets.Count, result == TransmissionResult.Success ? TransmissionState.FileTransmitted : TransmissionState.TransmissionEnded,
+                    sent, packets.Count, result);
             });
         }
 
-        private TransmissionResult SendFile(IList<Packet> packets)
+        private TransmissionResult SendFile(IList<Packet> packets, out int sent)
         {
+            sent = 0;
             if (ReadSymbol() != SpecialSymbols.C)
             {
                 return TransmissionResult.Failed;
@@ -439,8 +406,9 @@ namespace FM10XXConfigurator.Protocol
                 {
                     return TransmissionResult.Failed;
                 }
-                RaiseTransmission((i + 1) * 100 / packets.Count,
-                    i == 0 ? TransmissionState.TransmissionStarted : TransmissionState.TransmissionProgressChanged, i + 1, packets.Count, TransmissionResult.None);
+                sent = i + 1;
+                RaiseTransmission(sent * 100 / packets.Count,
+                    i == 0 ? TransmissionState.TransmissionStarted : TransmissionState.TransmissionProgressChanged, sent, packets.Count, TransmissionResult.None);
             }
             return TransmissionResult.Success;
         }
