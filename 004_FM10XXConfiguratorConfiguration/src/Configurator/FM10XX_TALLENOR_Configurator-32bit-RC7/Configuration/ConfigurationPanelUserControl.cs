@@ -92,6 +92,11 @@ namespace FM10XXConfigurator.Configuration
 			{
 				if(e.DesiredType != typeof(string)) return;
 				e.Value = e.Value.ToString();
+				// a NumericUpDown shows its decimal places: under Mono a shorter text is written back and pushed again without end
+				var upDown = binding.Control as NumericUpDown;
+				decimal value;
+				if (upDown != null && decimal.TryParse((string)e.Value, out value))
+					e.Value = value.ToString("F" + upDown.DecimalPlaces);
 			};
 			binding.Parse += delegate(object sender, ConvertEventArgs e) 
 			{
