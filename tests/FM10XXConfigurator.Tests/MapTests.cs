@@ -42,6 +42,14 @@ namespace FM10XXConfigurator.Tests
 					Mouse(map, "OnMouseMove", 240, 160);
 					Mouse(map, "OnMouseUp", 240, 160);
 					manager.CommitData();
+
+					// a smaller map draws the zones again at its new scale
+					Pump();
+					var painted = false;
+					map.Paint += delegate { painted = true; };
+					map.Size = new Size(300, 300);
+					Pump();
+					Assert.True(painted);
 				});
 
 				Assert.Equal(1, zone.ShapeType);

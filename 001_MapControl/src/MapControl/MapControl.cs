@@ -27,6 +27,7 @@ namespace Jalterex.MapControl.MapControl
         public MapControl()
         {
             DoubleBuffered = true;
+            ResizeRedraw = true;
             BackColor = Color.White;
         }
 

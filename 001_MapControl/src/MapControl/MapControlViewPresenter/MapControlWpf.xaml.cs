@@ -16,8 +16,8 @@ namespace Jalterex.MapControl.MapControl
         private readonly WindowsFormsHost _host;
         private readonly MapControl _mapControl;
 
-        private static event DependencyPropertyChangedEventHandler UpdatedEvent = delegate { };
-        private static event DependencyPropertyChangedEventHandler FindCurrenZoneEvent = delegate { };
+        private event DependencyPropertyChangedEventHandler UpdatedEvent = delegate { };
+        private event DependencyPropertyChangedEventHandler FindCurrenZoneEvent = delegate { };
 
         public static DependencyProperty ZonesProperty =
             DependencyProperty.Register("Zones", typeof(List<Shape>), typeof(MapControlWpf),
@@ -56,7 +56,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            UpdatedEvent(null, e);
+            ((MapControlWpf)d).UpdatedEvent(null, e);
         }
         private static void X2PropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -64,7 +64,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            UpdatedEvent(null, e);
+            ((MapControlWpf)d).UpdatedEvent(null, e);
         }
         private static void Y1PropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -72,7 +72,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            UpdatedEvent(null, e);
+            ((MapControlWpf)d).UpdatedEvent(null, e);
         }
         private static void Y2PropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -80,7 +80,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            UpdatedEvent(null, e);
+            ((MapControlWpf)d).UpdatedEvent(null, e);
         }
 
         private static void RadiusPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
@@ -89,7 +89,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            UpdatedEvent(null, e);
+            ((MapControlWpf)d).UpdatedEvent(null, e);
         }
         private static void IdPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -97,7 +97,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            UpdatedEvent(null, e);
+            ((MapControlWpf)d).UpdatedEvent(null, e);
         }
         private static void FindCurrentZonePropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
@@ -105,7 +105,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            FindCurrenZoneEvent(null, e);
+            ((MapControlWpf)d).FindCurrenZoneEvent(null, e);
         }
 
         public List<Shape> Zones
@@ -305,6 +305,10 @@ namespace Jalterex.MapControl.MapControl
 
         private void _mapControl_ShapesRemoved(object sender, ShapesRemovedEventArgs e)
         {
+            if (Zones == null)
+            {
+                return;
+            }
             List<Shape> list = Zones;
             var index = 0;
             foreach (var id in e.ShapeIdArray)
@@ -324,6 +328,10 @@ namespace Jalterex.MapControl.MapControl
 
         private void _mapControl_ShapesUpdated(object sender, ShapesUpdatedEventArgs e)
         {
+            if (Zones == null)
+            {
+                return;
+            }
             foreach (Shape shape in e.Shapes)
             {
                 UpdateZones(shape, shape.Id);
@@ -336,6 +344,10 @@ namespace Jalterex.MapControl.MapControl
         private void MapControl_OnShapeUpdated(object o, ShapeUpdatedEventArgs args)
         {
             UpdateCurrentShape(args.Shape);
+            if (Zones == null)
+            {
+                return;
+            }
             UpdateZones(args.Shape, (ushort)Id);
             UpdateActive();
             _mapControl.RemoveShapes();
