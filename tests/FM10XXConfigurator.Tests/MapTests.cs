@@ -1,3 +1,4 @@
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -42,6 +43,13 @@ namespace FM10XXConfigurator.Tests
 					Mouse(map, "OnMouseMove", 240, 160);
 					Mouse(map, "OnMouseUp", 240, 160);
 					manager.CommitData();
+
+					// the drag rebinds the panel: a coordinate edit is still drawn once, not once for every rebind
+					var x1 = AllControls(panel).Single(x => x.Name == "x1TextBox");
+					var events = (EventHandlerList)typeof(Component).GetProperty("Events", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(x1);
+					var textChanged = typeof(Control).GetFields(BindingFlags.NonPublic | BindingFlags.Static)
+						.Single(x => x.Name == "TextChangedEvent" || x.Name == "EventText").GetValue(null);
+					Assert.Single(events[textChanged].GetInvocationList(), x => x.Target == panel);
 
 					// a smaller map draws the zones again at its new scale
 					Pump();

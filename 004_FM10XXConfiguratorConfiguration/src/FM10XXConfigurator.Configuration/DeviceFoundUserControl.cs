@@ -110,16 +110,17 @@ namespace FM10XXConfigurator.Configuration
             
             if (LoginRequired == true)
             {
-                HideLoginRequired();
                 loginRequiredLabel.Text = "Required";
             }
             else
             {
+                HideLoginRequired();
                 loginRequiredLabel.Text = "Not Required";
             }
 
             switch (_securityStatus)
             {
+                case SecurityState.None:
                 case SecurityState.Secured:
                     ActionButton.Text = "Connect";
                 break;

@@ -71,7 +71,7 @@ namespace FM10XXConfigurator.Configuration
 
       crashThresholdNumericUpDown.Minimum = 16;
       crashThresholdNumericUpDown.Maximum = 16000;
-      crashThresholdNumericUpDown.ValueChanged += numericUpDown_TextChanged;
+      crashThresholdNumericUpDown.TextChanged += numericUpDown_TextChanged;
 
       crashDurationNumericUpDown.Minimum = 0;
       crashDurationNumericUpDown.Maximum = 600;

@@ -220,6 +220,14 @@ namespace FM10XXConfigurator.Configuration
             yTextBox.DataBindings.Clear();
             rTextBox.DataBindings.Clear();
 
+            x1TextBox.TextChanged -= textBox_TextChanged;
+            y1TextBox.TextChanged -= textBox_TextChanged;
+            x2TextBox.TextChanged -= textBox_TextChanged;
+            y2TextBox.TextChanged -= textBox_TextChanged;
+            xTextBox.TextChanged -= textBox_TextChanged;
+            yTextBox.TextChanged -= textBox_TextChanged;
+            rTextBox.TextChanged -= textBox_TextChanged;
+
             // Under Mono a cleared binding still follows its source's row: the old sources are emptied
             if (_frameBindingSource != null)
                 {

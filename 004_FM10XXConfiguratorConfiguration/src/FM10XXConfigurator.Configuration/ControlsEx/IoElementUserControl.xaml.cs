@@ -86,6 +86,9 @@ namespace FM10XXConfigurator.Configuration.ControlsEx
         if (Equals(value, _rowView))
           return;
 
+        if (_rowView != null)
+          _rowView.PropertyChanged -= RowViewPropertyChanged;
+
         _rowView = value;
 
         _rowView.PropertyChanged += RowViewPropertyChanged;

@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Data;
 using System.Globalization;
 
@@ -12,7 +13,7 @@ namespace FM10XXConfigurator.Configuration.Converters
 			var number = (int)value;
 			var decimalDigits = GetDecimalDigitsParameter(parameter);
 
-			return number / Math.Pow(10, decimalDigits);
+			return number / (decimal)Math.Pow(10, decimalDigits);
 		}
 
 		public override object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
@@ -27,9 +28,9 @@ namespace FM10XXConfigurator.Configuration.Converters
 			{
 				number = (decimal)value;
 			}
-			else
+			else if (!decimal.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.CurrentCulture, out number))
 			{
-				decimal.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.CurrentCulture, out number);
+				return DependencyProperty.UnsetValue;
 			}
 
 			var decimalDigits = GetDecimalDigitsParameter(parameter);

@@ -22,9 +22,9 @@ namespace FM10XXConfigurator.Configuration.Converters
 		{
 			if (value is bool)
 			{
-				return ((bool)value) ? 1 : 0;
+				return ((bool)value) ? (byte)1 : (byte)0;
 			}
-			return 0;
+			return (byte)0;
 		}
 		#endregion
 	}

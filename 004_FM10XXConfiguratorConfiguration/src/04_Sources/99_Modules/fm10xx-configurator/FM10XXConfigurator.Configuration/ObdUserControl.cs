@@ -156,7 +156,7 @@ namespace FM10XXConfigurator.Configuration
 			{
 				if (Equals(value, _secondaryObdParamaters)) return;
 				_secondaryObdParamaters = value;
-				OnPropertyChanged("SecondaryObdParameters");
+				OnPropertyChanged(nameof(SecondaryObdParamaters));
 			}
 		}
 

@@ -20,10 +20,10 @@ namespace FM10XXConfigurator.Configuration.Obd
 		{
 			InitializePidMasks(pidMasks);
 			var actualPidMask = GetPidMask();
-			var pidBitPosition = _pid % MaskLength;
+			var pidBitPosition = (_pid - 1) % MaskLength;
 			var pidMaskBytes = BitConverter.GetBytes(actualPidMask);
 			var bitArray = new BitArray(pidMaskBytes);
-			var result = bitArray[bitArray.Length - pidBitPosition];
+			var result = bitArray[bitArray.Length - 1 - pidBitPosition];
 			return result;
 		}
 
@@ -41,7 +41,7 @@ namespace FM10XXConfigurator.Configuration.Obd
 
 		private uint GetPidMask()
 		{
-			var maskIndex = _pid / 32;
+			var maskIndex = (_pid - 1) / 32;
 			if (maskIndex >= _pidMasks.Length) return uint.MaxValue;
 			var actualPidMask = _pidMasks[maskIndex];
 			return actualPidMask;
