@@ -85,6 +85,8 @@ namespace FM10XXConfigurator.Tests
 					// what the OBD and SMS events panels would change, which do not run without WPF
 					written.ObdList[1].Pid = 12;
 					written.SmsEvent[53].Text = "Last event";
+					// an operator slot the user emptied: the device sends it back empty
+					written.OperatorsList[1].Code = string.Empty;
 					Click(form, "Save to Device");
 					WaitFor(() => Status(form) == Texts.GetString("ParametersSaved"));
 					Click(form, "Get Current Parameters");

@@ -17,7 +17,7 @@ namespace FM10XXConfigurator.Protocol
                     return;
                 }
 
-                _table = new byte[256];
+                var table = new byte[256];
                 for (int i = 0; i < 256; i++)
                 {
                     byte val = (byte)i;
@@ -25,8 +25,9 @@ namespace FM10XXConfigurator.Protocol
                     {
                         val = (byte)((val << 1) ^ (((val & 0x80) != 0) ? 0x07 : 0));
                     }
-                    _table[i] = val;
+                    table[i] = val;
                 }
+                _table = table;
             }
         }
 

@@ -89,7 +89,7 @@ namespace FM10XXConfigurator.Protocol
         {
             if (value == null || value.Length < 2)
             {
-                return (ushort)(sbyte)ConvertToSByte(value);
+                return (ushort)(byte)ConvertToByte(value);
             }
             return BitConverter.ToUInt16(value, 0);
         }

@@ -216,8 +216,8 @@ namespace FM10XXConfigurator.Protocol
         {
             var imeiLen = Bytes.Swap(_binaryReader.ReadUInt16());
             Log.DebugFormat("IMEI LENGTH: {0}", imeiLen);
-            var buffer = new byte[imeiLen];
-            var length = _binaryReader.Read(buffer, 0, imeiLen);
+            var buffer = _binaryReader.ReadBytes(imeiLen);
+            var length = buffer.Length;
             Log.DebugFormat("IMEI BUFFER: {0}", string.Join(" ", buffer.Select(x => x.ToString("X2")).ToArray()));
 
             if (length < imeiLen)

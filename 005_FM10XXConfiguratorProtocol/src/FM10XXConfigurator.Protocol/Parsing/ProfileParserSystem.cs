@@ -74,7 +74,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return string.Format("P:SSystem:0,1,0,0,1,0,0,0,0,0,{0}{1}", string.Empty, Constants.ResponsePacketEndToken);
+                return string.Format("P:SSystem:0,1,0,0,1,0,0,0,0,0{0}{1}", string.Empty, Constants.ResponsePacketEndToken);
             }
         }
 

@@ -29,7 +29,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
                 {
                     Profile.OperatorsListRow row = profile.OperatorsList.NewOperatorsListRow();
                     row.ProfileId = profile.CurrentProfileId;
-                    row.Code = uint.Parse(codes[i]).ToString();
+                    row.Code = codes[i].Length == 0 ? codes[i] : uint.Parse(codes[i]).ToString();
                     profile.OperatorsList.AddOperatorsListRow(row);
                 }
 
@@ -45,7 +45,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
                 string operatorCodes = string.Empty;
                 for (int i = 1; i < 50; i++)
                     operatorCodes += ",0";
-                return string.Format("P:SOperator:0{0},3600000{1}", operatorCodes, Constants.ResponsePacketEndToken);
+                return string.Format("P:SOperator:0{0}{1}", operatorCodes, Constants.ResponsePacketEndToken);
             }
         }
 

@@ -14,7 +14,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         /// <summary>
         /// Requires simpin state that user is required to enter some info
         /// </summary>
-        private static readonly Regex requireSimpinStateRegex = new Regex(@"(?<requireSimPinState>((NEED PIN)|(WRONG PIN)|(SIM NOT REGISTERED)|(PIN ENTER LIMIT)))",
+        private static readonly Regex requireSimpinStateRegex = new Regex(@"(?<requireSimPinState>((NEED PIN\b)|(WRONG PIN)|(SIM NOT REGISTERED)|(PIN ENTER LIMIT)))",
             RegexOptions.CultureInvariant | RegexOptions.Compiled);
 
         /// <summary>

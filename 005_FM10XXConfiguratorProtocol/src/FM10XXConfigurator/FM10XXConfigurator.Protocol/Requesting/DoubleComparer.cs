@@ -34,7 +34,10 @@ namespace FM10XXConfigurator.Protocol.Requesting
 
         public int GetHashCode(object obj)
         {
-            return obj.GetHashCode();
+            double dbl = (double)obj;
+            int dec = Math.Abs(Math.Round(dbl, 0)).ToString(CultureInfo.InvariantCulture).Length;
+            dec = dec >= Precision ? 0 : Precision - dec;
+            return (Math.Round(dbl * Math.Pow(10, dec)) / Math.Pow(10, dec)).GetHashCode();
         }
 
         #endregion

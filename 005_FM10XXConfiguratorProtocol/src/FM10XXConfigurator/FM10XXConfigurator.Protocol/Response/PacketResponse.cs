@@ -5,7 +5,7 @@ namespace FM10XXConfigurator.Protocol
 	internal class PacketResponse : IResponsePacket
 	{
 		private static readonly Regex packetRegex =
-			new Regex(".*\\sConfigured",
+			new Regex("(?<id>.*)\\sConfigured",
 					  RegexOptions.CultureInvariant | RegexOptions.Compiled);
 
 		private Match _match;

@@ -175,7 +175,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
             IRequestPacket typedPacket = obj as IRequestPacket;
 
-            return obj != null && Equals(typedPacket);
+            return typedPacket != null && Equals(typedPacket);
         }
     }
 }

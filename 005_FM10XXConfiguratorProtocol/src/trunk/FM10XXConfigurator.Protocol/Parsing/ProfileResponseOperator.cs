@@ -17,7 +17,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
             {
                 Profile.OperatorsListRow operatorsListRow = profile.OperatorsList.NewOperatorsListRow();
                 operatorsListRow.ProfileId = profile.CurrentProfileId;
-                operatorsListRow.Code = uint.Parse(operatorsStr[i]).ToString();
+                operatorsListRow.Code = operatorsStr[i].Length == 0 ? operatorsStr[i] : uint.Parse(operatorsStr[i]).ToString();
                 profile.OperatorsList.AddOperatorsListRow(operatorsListRow);
             }
         }

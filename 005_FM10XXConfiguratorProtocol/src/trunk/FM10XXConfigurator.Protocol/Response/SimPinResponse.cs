@@ -11,7 +11,7 @@ namespace FM10XXConfigurator.Protocol.Response
                RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
         private static readonly Regex RequireSimpinStateRegex = new Regex(
-                @"(?<requireSimPinState>((NEED PIN)|(WRONG PIN)|(SIM NOT REGISTERED)|(PIN ENTER LIMIT)))",
+                @"(?<requireSimPinState>((NEED PIN\b)|(WRONG PIN)|(SIM NOT REGISTERED)|(PIN ENTER LIMIT)))",
                RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
         private static readonly Regex InitSimpinStateRegex = new Regex(

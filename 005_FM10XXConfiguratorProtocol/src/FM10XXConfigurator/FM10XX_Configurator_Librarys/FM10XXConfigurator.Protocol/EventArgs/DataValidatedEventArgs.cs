@@ -12,7 +12,7 @@ namespace FM10XXConfigurator.Protocol.FM11EventArgs
     {
         private Dictionary<string, string> validatedResponses;
 
-        private Regex responseNameRegex = new Regex(@"P:(?<name>.*):.*$", RegexOptions.Compiled | RegexOptions.CultureInvariant);
+        private Regex responseNameRegex = new Regex(@"P:(?<name>.*?):.*$", RegexOptions.Compiled | RegexOptions.CultureInvariant);
 
         public DataValidatedEventArgs(Dictionary<string, string> validatedResponses)
         {
