@@ -47,11 +47,11 @@ namespace FM10XXConfigurator.Common.YModem
             string fileInfo = String.Format("{0}\0{1}",Path.GetFileName(path), fileLen);
 
             byte[] fileInfoBuffer = Encoding.ASCII.GetBytes(fileInfo);
-            byte[] infoPacketBuffer = new byte[128];
+            byte[] infoPacketBuffer = new byte[fileInfoBuffer.Length < 128 ? 128 : Constants.DATA_BLOCK_LENGTH_1024];
 
             Array.Copy(fileInfoBuffer, infoPacketBuffer, fileInfoBuffer.Length);
 
-            packets.Add(new Packet(0, 128, infoPacketBuffer));
+            packets.Add(new Packet(0, infoPacketBuffer.Length, infoPacketBuffer));
 
 
             //Generate blocks
