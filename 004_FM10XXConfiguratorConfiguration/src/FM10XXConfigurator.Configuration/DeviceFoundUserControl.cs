@@ -120,7 +120,6 @@ namespace FM10XXConfigurator.Configuration
 
             switch (_securityStatus)
             {
-                case SecurityState.None:
                 case SecurityState.Secured:
                     ActionButton.Text = "Connect";
                 break;

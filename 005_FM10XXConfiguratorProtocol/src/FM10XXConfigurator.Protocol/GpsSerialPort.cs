@@ -481,11 +481,11 @@ namespace FM10XXConfigurator.Protocol
         }
 
         /// <summary>
-        /// A device that asks for no login has its security off; one that asks for a login and has no login tries left is locked.
+        /// A device that asks for a login and has no login tries left is locked.
         /// </summary>
         private static SecurityState GetSecurityState(ConnectResponse response)
         {
-            return !response.LoginRequired ? SecurityState.None : response.LoginCounter == 0 ? SecurityState.Locked : SecurityState.Secured;
+            return response.LoginRequired && response.LoginCounter == 0 ? SecurityState.Locked : SecurityState.Secured;
         }
 
         /// <summary>
