@@ -47,7 +47,7 @@ namespace FM10XXConfigurator.Common.YModem
             string fileInfo = String.Format("{0}\0{1}",Path.GetFileName(path), fileLen);
 
             byte[] fileInfoBuffer = Encoding.ASCII.GetBytes(fileInfo);
-            byte[] infoPacketBuffer = new byte[fileInfoBuffer.Length < 128 ? 128 : Constants.DATA_BLOCK_LENGTH_1024];
+            byte[] infoPacketBuffer = new byte[fileInfoBuffer.Length < Constants.DATA_BLOCK_LENGTH_128 ? Constants.DATA_BLOCK_LENGTH_128 : Constants.DATA_BLOCK_LENGTH_1024];
 
             Array.Copy(fileInfoBuffer, infoPacketBuffer, fileInfoBuffer.Length);
 
