@@ -17,7 +17,7 @@ namespace Jalterex.MapControl.MapControl
         private readonly MapControl _mapControl;
 
         private event DependencyPropertyChangedEventHandler UpdatedEvent = delegate { };
-        private event DependencyPropertyChangedEventHandler FindCurrenZoneEvent = delegate { };
+        private event DependencyPropertyChangedEventHandler FindCurrentZoneEvent = delegate { };
 
         public static DependencyProperty ZonesProperty =
             DependencyProperty.Register("Zones", typeof(List<Shape>), typeof(MapControlWpf),
@@ -105,7 +105,7 @@ namespace Jalterex.MapControl.MapControl
             {
                 return;
             }
-            ((MapControlWpf)d).FindCurrenZoneEvent(null, e);
+            ((MapControlWpf)d).FindCurrentZoneEvent(null, e);
         }
 
         public List<Shape> Zones
@@ -161,7 +161,7 @@ namespace Jalterex.MapControl.MapControl
             get { return (bool)GetValue(FindCurrentZoneProperty); }
             set { SetValue(FindCurrentZoneProperty, value); }
         }
-        private static void test(DependencyObject d, DependencyPropertyChangedEventArgs e)
+        private static void CommandPropertyChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
         }
         public static DependencyProperty CommandParameterProperty =
@@ -171,7 +171,7 @@ namespace Jalterex.MapControl.MapControl
                 "Command",
                 typeof(ICommand),
                 typeof(MapControlWpf),
-                new PropertyMetadata(test));
+                new PropertyMetadata(CommandPropertyChanged));
         public ICommand Command
         {
             get
@@ -207,11 +207,11 @@ namespace Jalterex.MapControl.MapControl
             _mapControl.ShapesRemoved += _mapControl_ShapesRemoved;
             _mapControl.OnMapLoaded += _mapControl_OnMapLoaded;
             UpdatedEvent += MapControlWpf_updated;
-            FindCurrenZoneEvent += MapControlWpf_FindCurrenZoneEvent;
+            FindCurrentZoneEvent += MapControlWpf_FindCurrentZoneEvent;
 
         }
 
-        private void MapControlWpf_FindCurrenZoneEvent(object sender, DependencyPropertyChangedEventArgs e)
+        private void MapControlWpf_FindCurrentZoneEvent(object sender, DependencyPropertyChangedEventArgs e)
         {
             if (Zones == null)
             {
@@ -310,14 +310,12 @@ namespace Jalterex.MapControl.MapControl
                 return;
             }
             List<Shape> list = Zones;
-            var index = 0;
             foreach (var id in e.ShapeIdArray)
             {
                 Shape item = list.FirstOrDefault(x => x.Id == id);
                 if (item != null)
                 {
-                    index = list.IndexOf(item);
-                    list.RemoveAt(index);
+                    list.RemoveAt(list.IndexOf(item));
                 }
             }
             Zones = list;

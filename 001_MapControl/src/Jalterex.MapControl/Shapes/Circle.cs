@@ -10,8 +10,7 @@ namespace Jalterex.MapControl.Shapes
         {
             var coordinates = new Coordinate();
             var circleRadiusCoords = new Coordinate();
-            var listCoordinates = new List<Coordinate>{coordinates, circleRadiusCoords};
-            Coordinates = listCoordinates;
+            Coordinates = new List<Coordinate>{coordinates, circleRadiusCoords};
         }
 
         public override ShapeType ShapeType => ShapeType.Circle;
