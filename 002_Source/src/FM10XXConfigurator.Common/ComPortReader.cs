@@ -14,8 +14,7 @@ namespace FM10XXConfigurator.Common
 		/// <returns></returns>
 		public static string[] GetComPortNames()
 		{
-			string[] comPorts = Array.FindAll<string>(SerialPort.GetPortNames(), 
-				new Predicate<string>(IsComPort));
+			string[] comPorts = Array.FindAll(SerialPort.GetPortNames(), IsComPort);
 
             try
             {

@@ -21,7 +21,7 @@ namespace FM10XXConfigurator.Common
 	{
 		private Profile _profile;
 		private XmlReaderSettings _xmlReaderSettings;
-		private bool _validationEvent;
+		private bool _validationFailed;
 
 		/// <summary>
 		/// Initializes a new ProfileReader class.
@@ -32,7 +32,7 @@ namespace FM10XXConfigurator.Common
 			_xmlReaderSettings.Schemas.Add(null, ProfileSchema);
 			_xmlReaderSettings.ValidationType = ValidationType.Schema;
 			_xmlReaderSettings.ValidationFlags |= System.Xml.Schema.XmlSchemaValidationFlags.ReportValidationWarnings;
-			_xmlReaderSettings.ValidationEventHandler += new System.Xml.Schema.ValidationEventHandler(_xmlReaderSettings_ValidationEventHandler);
+			_xmlReaderSettings.ValidationEventHandler += _xmlReaderSettings_ValidationEventHandler;
 		}
 
 		/// <summary>
@@ -47,7 +47,7 @@ namespace FM10XXConfigurator.Common
 				throw new ArgumentException("File does not exist.");
 			}
 
-			_validationEvent = false;
+			_validationFailed = false;
 			_profile = new Profile();
 
 			using(Stream stream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
@@ -58,7 +58,7 @@ namespace FM10XXConfigurator.Common
 				}
 			}
 
-			if (_validationEvent)
+			if (_validationFailed)
 			{
 				return ProfileReaderResult.FileNotValid;
 			}
@@ -89,15 +89,14 @@ namespace FM10XXConfigurator.Common
 		{
 			get
 			{
-				string schemaPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Profile.xsd");
-				return schemaPath;
+				return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Profile.xsd");
 			}
 		}
 
 		// Handles schema validation errors.
 		private void _xmlReaderSettings_ValidationEventHandler(object sender, System.Xml.Schema.ValidationEventArgs e)
 		{
-			_validationEvent = true;
+			_validationFailed = true;
 		}
 
 		#region IDisposable Members

@@ -47,7 +47,7 @@ namespace FM10XXConfigurator.Common
                 {
                     BaseRemoveAt(index);
                 }
-                BaseAdd(index, (ConfigurationElement)value);
+                BaseAdd(index, value);
             }
         }
 

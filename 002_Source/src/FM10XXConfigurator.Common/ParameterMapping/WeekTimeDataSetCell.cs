@@ -47,13 +47,13 @@ namespace FM10XXConfigurator.Common.ParameterMapping
 			return tcpString.ToString();
 		}
 
-		private static string FromTcpString(string smsWeekTime)
+		private static string FromTcpString(string tcpString)
 		{
 			var builder = new StringBuilder();
 
-			for (var i = 0; i < smsWeekTime.Length; i += 2)
+			for (var i = 0; i < tcpString.Length; i += 2)
 			{
-				var num = int.Parse(smsWeekTime.Substring(i, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+				var num = int.Parse(tcpString.Substring(i, 2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
 
 				builder.AppendFormat("{0},", num);
 			}

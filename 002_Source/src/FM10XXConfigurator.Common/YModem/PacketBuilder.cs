@@ -39,11 +39,6 @@ namespace FM10XXConfigurator.Common.YModem
             
             //Make File name packet
             //Fill block w/ name\0filelengthoctal
-			DateTime utc = File.GetLastWriteTime(path);
-
-			string fileDate = Convert.ToString((int)Math.Floor((utc - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds), 8);
-
-
             string fileInfo = String.Format("{0}\0{1}",Path.GetFileName(path), fileLen);
 
             byte[] fileInfoBuffer = Encoding.ASCII.GetBytes(fileInfo);
@@ -55,20 +50,20 @@ namespace FM10XXConfigurator.Common.YModem
 
 
             //Generate blocks
-            int blockCount = fileLen / 1024 + (fileLen % 1024 == 0 ? 0 : 1);
+            int blockCount = fileLen / Constants.DATA_BLOCK_LENGTH_1024 + (fileLen % Constants.DATA_BLOCK_LENGTH_1024 == 0 ? 0 : 1);
 
 
             //Send block
             for (int i = 0; i < blockCount; i++)
             {
                 byte[] buffer = new byte[Constants.DATA_BLOCK_LENGTH_1024];
-                Buffer.BlockCopy(data, i * 1024, buffer, 0, Constants.DATA_BLOCK_LENGTH_1024);
+                Buffer.BlockCopy(data, i * Constants.DATA_BLOCK_LENGTH_1024, buffer, 0, Constants.DATA_BLOCK_LENGTH_1024);
 
-                packets.Add(new Packet((byte)(i + 1), 1024, buffer));
+                packets.Add(new Packet((byte)(i + 1), Constants.DATA_BLOCK_LENGTH_1024, buffer));
             }
 
             //"send empty packet to inidicate the end of xfer"
-            packets.Add(new Packet(0, 128, new byte[128]));
+            packets.Add(new Packet(0, Constants.DATA_BLOCK_LENGTH_128, new byte[Constants.DATA_BLOCK_LENGTH_128]));
 
             return packets;
 
