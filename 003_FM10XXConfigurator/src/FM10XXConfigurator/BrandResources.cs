@@ -30,8 +30,7 @@ namespace FM10XXConfigurator
                         }
                         catch (Exception e)
                         {
-                            ILog _log = LogManager.GetLogger(typeof(BrandResources));
-                            _log.Error("BrandResources.ResourceManager", e);
+                            LogManager.GetLogger(typeof(BrandResources)).Error("BrandResources.ResourceManager", e);
                         }
                         if (brandAssembly != null)
                         {
