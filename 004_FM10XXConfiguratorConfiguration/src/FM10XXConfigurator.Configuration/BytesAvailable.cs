@@ -40,8 +40,7 @@ namespace FM10XXConfigurator.Configuration
             int eventualRecords = CountEventualRecords();
             int obdSize = CountObdSize();
 
-			int result = MaxSizeIoElements - PrefixSizeIoElements - ioElementsSize - eventualRecords - obdSize;
-            return result;
+			return MaxSizeIoElements - PrefixSizeIoElements - ioElementsSize - eventualRecords - obdSize;
         }
 
         private int CountIoElementsSize()

@@ -239,7 +239,7 @@ namespace FM10XXConfigurator.Configuration.Obd
 			Priority = 0;
 			HighLevel = 0;
 			LowLevel = 0;
-			GenerateEvent = 3;
+			GenerateEvent = (byte)IOEventGenerating.Monitoring;
 		}
 
 		[NotifyPropertyChangedInvocator]

@@ -23,8 +23,7 @@ namespace FM10XXConfigurator.Configuration.Obd
 			var pidBitPosition = (_pid - 1) % MaskLength;
 			var pidMaskBytes = BitConverter.GetBytes(actualPidMask);
 			var bitArray = new BitArray(pidMaskBytes);
-			var result = bitArray[bitArray.Length - 1 - pidBitPosition];
-			return result;
+			return bitArray[bitArray.Length - 1 - pidBitPosition];
 		}
 
 		private void InitializePidMasks(PidMasks pidMasks)
@@ -41,10 +40,9 @@ namespace FM10XXConfigurator.Configuration.Obd
 
 		private uint GetPidMask()
 		{
-			var maskIndex = (_pid - 1) / 32;
+			var maskIndex = (_pid - 1) / MaskLength;
 			if (maskIndex >= _pidMasks.Length) return uint.MaxValue;
-			var actualPidMask = _pidMasks[maskIndex];
-			return actualPidMask;
+			return _pidMasks[maskIndex];
 		}
 	}
 }
