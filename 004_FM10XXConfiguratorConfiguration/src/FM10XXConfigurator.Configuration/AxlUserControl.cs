@@ -27,11 +27,11 @@ namespace FM10XXConfigurator.Configuration
 		#region Designer Data
 
 		private IContainer components;
-		private Label accelerometerSensiticitySettingsLabel;
-		private TableLayoutPanel deepSleepTableLayoutPanel;
+		private Label accelerometerSettingsLabel;
+		private TableLayoutPanel accelerationRangeTableLayoutPanel;
 		private ComboBox accelerationRangeComboBox;
 		private Label accelerationRangeLabel;
-		private TableLayoutPanel highlowVoltageTableLayoutPanel;
+		private TableLayoutPanel movementFilterTableLayoutPanel;
 		private Label movementFilterStartLabel;
 		private Label movementFilterStopLabel;
 		private NumericUpDown movementFilterStopNumericUpDown;
@@ -108,10 +108,10 @@ namespace FM10XXConfigurator.Configuration
 		private void InitializeComponent()
 		{
 			this.accelerationRangeLabel = new Label();
-			this.deepSleepTableLayoutPanel = new TableLayoutPanel();
+			this.accelerationRangeTableLayoutPanel = new TableLayoutPanel();
 			this.accelerationRangeComboBox = new ComboBox();
-			this.accelerometerSensiticitySettingsLabel = new Label();
-			this.highlowVoltageTableLayoutPanel = new TableLayoutPanel();
+			this.accelerometerSettingsLabel = new Label();
+			this.movementFilterTableLayoutPanel = new TableLayoutPanel();
 			this.filterStopUnitsLabel = new Label();
 			this.movementFilterStopNumericUpDown = new NumericUpDown();
 			this.movementFilterStopLabel = new Label();
@@ -121,8 +121,8 @@ namespace FM10XXConfigurator.Configuration
 			this.movementSettingsLabel = new Label();
 			this.mainTableLayoutPanel = new TableLayoutPanel();
 			this.mainGroupBox.SuspendLayout();
-			this.deepSleepTableLayoutPanel.SuspendLayout();
-			this.highlowVoltageTableLayoutPanel.SuspendLayout();
+			this.accelerationRangeTableLayoutPanel.SuspendLayout();
+			this.movementFilterTableLayoutPanel.SuspendLayout();
 			((ISupportInitialize)(this.movementFilterStopNumericUpDown)).BeginInit();
 			((ISupportInitialize)(this.movementFilterStartNumericUpDown)).BeginInit();
 			this.mainTableLayoutPanel.SuspendLayout();
@@ -144,24 +144,24 @@ namespace FM10XXConfigurator.Configuration
 			this.accelerationRangeLabel.TabIndex = 0;
 			this.accelerationRangeLabel.Text = "Acceleration Sensivity";
 			//
-			// deepSleepTableLayoutPanel
+			// accelerationRangeTableLayoutPanel
 			//
-			this.deepSleepTableLayoutPanel.BackgroundImageLayout = ImageLayout.None;
-			this.deepSleepTableLayoutPanel.CellBorderStyle = TableLayoutPanelCellBorderStyle.Inset;
-			this.deepSleepTableLayoutPanel.ColumnCount = 3;
-			this.deepSleepTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 55F));
-			this.deepSleepTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35F));
-			this.deepSleepTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 10F));
-			this.deepSleepTableLayoutPanel.Controls.Add(this.accelerationRangeComboBox, 1, 0);
-			this.deepSleepTableLayoutPanel.Controls.Add(this.accelerationRangeLabel, 0, 0);
-			this.deepSleepTableLayoutPanel.Location = new Point(3, 26);
-			this.deepSleepTableLayoutPanel.Name = "deepSleepTableLayoutPanel";
-			this.deepSleepTableLayoutPanel.RowCount = 1;
-			this.deepSleepTableLayoutPanel.RowStyles.Add(new RowStyle());
-			this.deepSleepTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 31F));
-			this.deepSleepTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 31F));
-			this.deepSleepTableLayoutPanel.Size = new Size(316, 33);
-			this.deepSleepTableLayoutPanel.TabIndex = 0;
+			this.accelerationRangeTableLayoutPanel.BackgroundImageLayout = ImageLayout.None;
+			this.accelerationRangeTableLayoutPanel.CellBorderStyle = TableLayoutPanelCellBorderStyle.Inset;
+			this.accelerationRangeTableLayoutPanel.ColumnCount = 3;
+			this.accelerationRangeTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 55F));
+			this.accelerationRangeTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35F));
+			this.accelerationRangeTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 10F));
+			this.accelerationRangeTableLayoutPanel.Controls.Add(this.accelerationRangeComboBox, 1, 0);
+			this.accelerationRangeTableLayoutPanel.Controls.Add(this.accelerationRangeLabel, 0, 0);
+			this.accelerationRangeTableLayoutPanel.Location = new Point(3, 26);
+			this.accelerationRangeTableLayoutPanel.Name = "accelerationRangeTableLayoutPanel";
+			this.accelerationRangeTableLayoutPanel.RowCount = 1;
+			this.accelerationRangeTableLayoutPanel.RowStyles.Add(new RowStyle());
+			this.accelerationRangeTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 31F));
+			this.accelerationRangeTableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 31F));
+			this.accelerationRangeTableLayoutPanel.Size = new Size(316, 33);
+			this.accelerationRangeTableLayoutPanel.TabIndex = 0;
 			//
 			// accelerationRangeComboBox
 			//
@@ -173,36 +173,36 @@ namespace FM10XXConfigurator.Configuration
 			this.accelerationRangeComboBox.Size = new Size(100, 21);
 			this.accelerationRangeComboBox.TabIndex = 0;
 			//
-			// accelerometerSensiticitySettingsLabel
+			// accelerometerSettingsLabel
 			//
-			this.accelerometerSensiticitySettingsLabel.AutoSize = true;
-			this.accelerometerSensiticitySettingsLabel.Location = new Point(3, 10);
-			this.accelerometerSensiticitySettingsLabel.Margin = new Padding(3, 10, 3, 0);
-			this.accelerometerSensiticitySettingsLabel.Name = "accelerometerSensiticitySettingsLabel";
-			this.accelerometerSensiticitySettingsLabel.Size = new Size(116, 13);
-			this.accelerometerSensiticitySettingsLabel.TabIndex = 4;
-			this.accelerometerSensiticitySettingsLabel.Text = "Accelerometer Settings";
+			this.accelerometerSettingsLabel.AutoSize = true;
+			this.accelerometerSettingsLabel.Location = new Point(3, 10);
+			this.accelerometerSettingsLabel.Margin = new Padding(3, 10, 3, 0);
+			this.accelerometerSettingsLabel.Name = "accelerometerSettingsLabel";
+			this.accelerometerSettingsLabel.Size = new Size(116, 13);
+			this.accelerometerSettingsLabel.TabIndex = 4;
+			this.accelerometerSettingsLabel.Text = "Accelerometer Settings";
 			//
-			// highlowVoltageTableLayoutPanel
+			// movementFilterTableLayoutPanel
 			//
-			this.highlowVoltageTableLayoutPanel.CellBorderStyle = TableLayoutPanelCellBorderStyle.Inset;
-			this.highlowVoltageTableLayoutPanel.ColumnCount = 3;
-			this.highlowVoltageTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 55F));
-			this.highlowVoltageTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35F));
-			this.highlowVoltageTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 10F));
-			this.highlowVoltageTableLayoutPanel.Controls.Add(this.filterStopUnitsLabel, 2, 1);
-			this.highlowVoltageTableLayoutPanel.Controls.Add(this.movementFilterStopNumericUpDown, 1, 1);
-			this.highlowVoltageTableLayoutPanel.Controls.Add(this.movementFilterStopLabel, 0, 1);
-			this.highlowVoltageTableLayoutPanel.Controls.Add(this.movementFilterStartLabel, 0, 0);
-			this.highlowVoltageTableLayoutPanel.Controls.Add(this.filterStartUnitsLabel, 2, 0);
-			this.highlowVoltageTableLayoutPanel.Controls.Add(this.movementFilterStartNumericUpDown, 1, 0);
-			this.highlowVoltageTableLayoutPanel.Location = new Point(3, 88);
-			this.highlowVoltageTableLayoutPanel.Name = "highlowVoltageTableLayoutPanel";
-			this.highlowVoltageTableLayoutPanel.RowCount = 2;
-			this.highlowVoltageTableLayoutPanel.RowStyles.Add(new RowStyle());
-			this.highlowVoltageTableLayoutPanel.RowStyles.Add(new RowStyle());
-			this.highlowVoltageTableLayoutPanel.Size = new Size(316, 58);
-			this.highlowVoltageTableLayoutPanel.TabIndex = 17;
+			this.movementFilterTableLayoutPanel.CellBorderStyle = TableLayoutPanelCellBorderStyle.Inset;
+			this.movementFilterTableLayoutPanel.ColumnCount = 3;
+			this.movementFilterTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 55F));
+			this.movementFilterTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 35F));
+			this.movementFilterTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 10F));
+			this.movementFilterTableLayoutPanel.Controls.Add(this.filterStopUnitsLabel, 2, 1);
+			this.movementFilterTableLayoutPanel.Controls.Add(this.movementFilterStopNumericUpDown, 1, 1);
+			this.movementFilterTableLayoutPanel.Controls.Add(this.movementFilterStopLabel, 0, 1);
+			this.movementFilterTableLayoutPanel.Controls.Add(this.movementFilterStartLabel, 0, 0);
+			this.movementFilterTableLayoutPanel.Controls.Add(this.filterStartUnitsLabel, 2, 0);
+			this.movementFilterTableLayoutPanel.Controls.Add(this.movementFilterStartNumericUpDown, 1, 0);
+			this.movementFilterTableLayoutPanel.Location = new Point(3, 88);
+			this.movementFilterTableLayoutPanel.Name = "movementFilterTableLayoutPanel";
+			this.movementFilterTableLayoutPanel.RowCount = 2;
+			this.movementFilterTableLayoutPanel.RowStyles.Add(new RowStyle());
+			this.movementFilterTableLayoutPanel.RowStyles.Add(new RowStyle());
+			this.movementFilterTableLayoutPanel.Size = new Size(316, 58);
+			this.movementFilterTableLayoutPanel.TabIndex = 17;
 			//
 			// filterStopUnitsLabel
 			//
@@ -274,10 +274,10 @@ namespace FM10XXConfigurator.Configuration
 			//
 			this.mainTableLayoutPanel.ColumnCount = 1;
 			this.mainTableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-			this.mainTableLayoutPanel.Controls.Add(this.accelerometerSensiticitySettingsLabel, 0, 0);
-			this.mainTableLayoutPanel.Controls.Add(this.highlowVoltageTableLayoutPanel, 0, 3);
+			this.mainTableLayoutPanel.Controls.Add(this.accelerometerSettingsLabel, 0, 0);
+			this.mainTableLayoutPanel.Controls.Add(this.movementFilterTableLayoutPanel, 0, 3);
 			this.mainTableLayoutPanel.Controls.Add(this.movementSettingsLabel, 0, 2);
-			this.mainTableLayoutPanel.Controls.Add(this.deepSleepTableLayoutPanel, 0, 1);
+			this.mainTableLayoutPanel.Controls.Add(this.accelerationRangeTableLayoutPanel, 0, 1);
 			this.mainTableLayoutPanel.Location = new Point(6, 19);
 			this.mainTableLayoutPanel.Name = "mainTableLayoutPanel";
 			this.mainTableLayoutPanel.RowCount = 5;
@@ -296,10 +296,10 @@ namespace FM10XXConfigurator.Configuration
 			this.Name = "AxlUserControl";
 			this.Size = new Size(576, 500);
 			this.mainGroupBox.ResumeLayout(false);
-			this.deepSleepTableLayoutPanel.ResumeLayout(false);
-			this.deepSleepTableLayoutPanel.PerformLayout();
-			this.highlowVoltageTableLayoutPanel.ResumeLayout(false);
-			this.highlowVoltageTableLayoutPanel.PerformLayout();
+			this.accelerationRangeTableLayoutPanel.ResumeLayout(false);
+			this.accelerationRangeTableLayoutPanel.PerformLayout();
+			this.movementFilterTableLayoutPanel.ResumeLayout(false);
+			this.movementFilterTableLayoutPanel.PerformLayout();
 			((ISupportInitialize)(this.movementFilterStopNumericUpDown)).EndInit();
 			((ISupportInitialize)(this.movementFilterStartNumericUpDown)).EndInit();
 			this.mainTableLayoutPanel.ResumeLayout(false);

@@ -86,7 +86,7 @@ namespace FM10XXConfigurator.Configuration
         {
             foreach (ConfigurationPanelUserControl ucControl in _configControlsTable.Values.OfType<ConfigurationPanelUserControl>())
             {
-                ucControl.SetHardwreRevision(hardwareRevision);
+                ucControl.SetHardwareRevision(hardwareRevision);
             }
         }
 
@@ -100,10 +100,9 @@ namespace FM10XXConfigurator.Configuration
             get { return _instance; }
         }
 
-	    public Control GetControl(Type qType)
+	    public Control GetControl(Type controlType)
 	    {
-			Control control = _configControlsTable[qType] as Control;
-			return control;
+			return _configControlsTable[controlType] as Control;
 	    }
 
 		public Control this[Type t]

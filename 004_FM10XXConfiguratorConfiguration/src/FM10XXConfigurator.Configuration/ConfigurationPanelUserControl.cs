@@ -63,7 +63,7 @@ namespace FM10XXConfigurator.Configuration
         {
         }
 
-		public void SetHardwreRevision(HardwareRevision hwRevision)
+		public void SetHardwareRevision(HardwareRevision hwRevision)
         {
             HardwareRevision = hwRevision;
         }
@@ -100,11 +100,11 @@ namespace FM10XXConfigurator.Configuration
 			};
 			binding.Parse += delegate(object sender, ConvertEventArgs e) 
 			{
-				MethodInfo parese = e.DesiredType.GetMethod("Parse",
+				MethodInfo parseMethod = e.DesiredType.GetMethod("Parse",
                     BindingFlags.Static | BindingFlags.Public, null,
                     new[] { typeof(string), typeof(System.Globalization.NumberStyles), typeof(System.IFormatProvider) }, null);
 				try{
-					e.Value = parese.Invoke(e.DesiredType.TypeHandle, new object[] { e.Value.ToString(), System.Globalization.NumberStyles.Float, null });
+					e.Value = parseMethod.Invoke(e.DesiredType.TypeHandle, new object[] { e.Value.ToString(), System.Globalization.NumberStyles.Float, null });
 				}
 				catch
 				{

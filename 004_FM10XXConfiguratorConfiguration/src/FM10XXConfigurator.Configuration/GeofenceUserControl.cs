@@ -96,10 +96,10 @@ namespace FM10XXConfigurator.Configuration
             var max = numUpDown.Maximum;
             var originalValue = numUpDown.Value;
             var decimalPlaces = numUpDown.DecimalPlaces;
-            var cValue = CheckedValue(numUpDown.Value, min, max, decimalPlaces);
-            if (originalValue != cValue)
+            var checkedValue = CheckedValue(numUpDown.Value, min, max, decimalPlaces);
+            if (originalValue != checkedValue)
                 {
-                numUpDown.Value = cValue;
+                numUpDown.Value = checkedValue;
                 }
             }
 
@@ -256,7 +256,7 @@ namespace FM10XXConfigurator.Configuration
 
             switch ((byte)shapeTypeComboBox.SelectedValue)
                 {
-                case 0: // circle
+                case (byte)ShapeType.Circle:
                     {
                     if (rectTableLayoutPanel.Visible)
                         {
@@ -266,7 +266,7 @@ namespace FM10XXConfigurator.Configuration
                     circlTableLayoutPanel.Visible = true;
                     }
                     break;
-                case 1: // rectangle
+                case (byte)ShapeType.Rectangle:
                     {
                     if (circlTableLayoutPanel.Visible)
                         {
@@ -291,7 +291,7 @@ namespace FM10XXConfigurator.Configuration
                 }
 
             // X2 is the circle's radius or the rectangle's longitude: only the box shown writes it, the other would round or clamp it
-            var circle = (byte)shapeTypeComboBox.SelectedValue == 0;
+            var circle = (byte)shapeTypeComboBox.SelectedValue == (byte)ShapeType.Circle;
             foreach (Binding binding in x2TextBox.DataBindings)
                 {
                 binding.DataSourceUpdateMode = circle ? DataSourceUpdateMode.Never : DataSourceUpdateMode.OnPropertyChanged;
@@ -307,7 +307,7 @@ namespace FM10XXConfigurator.Configuration
             xyTextBox_TextChanged();
             }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonZoomToAll_Click(object sender, EventArgs e)
             {
             // Refresh and zoom to all zones
             ShowShapes(true);
@@ -527,7 +527,7 @@ namespace FM10XXConfigurator.Configuration
             buttonZoomToAll.TabIndex = 11;
             toolTip1.SetToolTip(buttonZoomToAll, "Refresh and zoom to all Zones");
             buttonZoomToAll.UseVisualStyleBackColor = true;
-            buttonZoomToAll.Click += button1_Click;
+            buttonZoomToAll.Click += buttonZoomToAll_Click;
             // 
             // label3
             // 
@@ -675,7 +675,7 @@ namespace FM10XXConfigurator.Configuration
             mapControl.Name = "mapControl";
             mapControl.Size = new System.Drawing.Size(800, 550);
             mapControl.TabIndex = 15;
-            mapControl.ShapesUpdated += mapControl_ShapesSaved;
+            mapControl.ShapesUpdated += mapControl_ShapesUpdated;
             mapControl.ShapeUpdated += mapControl_ShapeUpdated;
             mapControl.ShapesRemoved += mapControl_ShapesRemoved;
             // 
@@ -941,7 +941,7 @@ namespace FM10XXConfigurator.Configuration
             RebindSource();
             }
 
-        private void mapControl_ShapesSaved(object sender, ShapesUpdatedEventArgs e)
+        private void mapControl_ShapesUpdated(object sender, ShapesUpdatedEventArgs e)
             {
             var shapes = e.Shapes;
 
@@ -1005,8 +1005,7 @@ namespace FM10XXConfigurator.Configuration
         /// </summary>
         private Shape GetActiveShape()
             {
-            var shape = MapToShape(_profile.Frame.AsEnumerable().First(x => x.FrameId == (byte) geofencingZoneComboBox.SelectedValue));
-            return shape;
+            return MapToShape(_profile.Frame.AsEnumerable().First(x => x.FrameId == (byte) geofencingZoneComboBox.SelectedValue));
             }
 
         /// <summary>
@@ -1014,8 +1013,7 @@ namespace FM10XXConfigurator.Configuration
         /// </summary>
         private IList<Shape> ShapesFromProfileFrameTable()
             {
-            var shapes = _profile.Frame.Where(x => Math.Abs(x.X1) > 0.001 || Math.Abs(x.Y1) > 0.001).Select(MapToShape).Where(x => x != null).ToList();
-            return shapes;
+            return _profile.Frame.Where(x => Math.Abs(x.X1) > 0.001 || Math.Abs(x.Y1) > 0.001).Select(MapToShape).Where(x => x != null).ToList();
             }
 
         /// <summary>

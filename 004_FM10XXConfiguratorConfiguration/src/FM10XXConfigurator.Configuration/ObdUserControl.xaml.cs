@@ -24,7 +24,7 @@ namespace FM10XXConfigurator.Configuration
 		private Profile _profile;
 		private byte _protocol;
 		private ICommand _scanCommand;
-		private List<ObdParameter> _secondaryObdParamaters;
+		private List<ObdParameter> _secondaryObdParameters;
 		private bool _showAll;
 		private string _vin;
 
@@ -116,12 +116,12 @@ namespace FM10XXConfigurator.Configuration
 
 		public string CoefficientTitle
 		{
-			get { return FuelCalculationMethod == 4 ? "Norm value" : "Correction"; }
+			get { return FuelCalculationMethod == (byte)FuelMethod.CalculateByNormValue ? "Norm value" : "Correction"; }
 		}
 
 		public string CoefficientUnits
 		{
-			get { return FuelCalculationMethod == 4 ? "1/100 km" : string.Empty; }
+			get { return FuelCalculationMethod == (byte)FuelMethod.CalculateByNormValue ? "1/100 km" : string.Empty; }
 		}
 
 		public bool ShowAll
@@ -149,14 +149,14 @@ namespace FM10XXConfigurator.Configuration
 			}
 		}
 
-		public List<ObdParameter> SecondaryObdParamaters
+		public List<ObdParameter> SecondaryObdParameters
 		{
-			get { return _secondaryObdParamaters; }
+			get { return _secondaryObdParameters; }
 			set
 			{
-				if (Equals(value, _secondaryObdParamaters)) return;
-				_secondaryObdParamaters = value;
-				OnPropertyChanged(nameof(SecondaryObdParamaters));
+				if (Equals(value, _secondaryObdParameters)) return;
+				_secondaryObdParameters = value;
+				OnPropertyChanged(nameof(SecondaryObdParameters));
 			}
 		}
 
@@ -234,7 +234,7 @@ namespace FM10XXConfigurator.Configuration
 		private void InitializeObdParameters()
 		{
 			MainObdParameters = ObdParameter.MainList.ToList();
-			SecondaryObdParamaters = ObdParameter.SecondaryList.ToList();
+			SecondaryObdParameters = ObdParameter.SecondaryList.ToList();
 			ObdParameters = ObdParameter.AllParameters.ToDictionary(x => x.Pid, x => x);
 			foreach (var obdParameter in ObdParameters.Values) obdParameter.EnableChanged += OnObdParameterEnableChanged;
 		}

@@ -12,8 +12,8 @@ namespace FM10XXConfigurator.Configuration
   {
     private static readonly KeyValuePair<string, byte>[] EnableDisableOptions = new KeyValuePair<string, byte>[]
     {
-      new KeyValuePair<string, byte>(Resources.Disable, (byte) 0),
-      new KeyValuePair<string, byte>(Resources.Enable, (byte) 1)
+      new KeyValuePair<string, byte>(Resources.Disable, 0),
+      new KeyValuePair<string, byte>(Resources.Enable, 1)
     };
 
     private static readonly KeyValuePair<byte, string>[] JammingDetectionOptions = new KeyValuePair<byte, string>[]
@@ -88,29 +88,29 @@ namespace FM10XXConfigurator.Configuration
       base.EndEdit();
       if (_bindingSource == null) return;
 
-      int outValue;
+      int scenarioEnable;
 
       if (Convert.ToBoolean((byte) greenDrivingComboBox.SelectedValue)
           && !Convert.ToBoolean((byte) overSpeedingComboBox.SelectedValue))
       {
-        outValue = 1;
+        scenarioEnable = 1;
       }
       else if (Convert.ToBoolean((byte) overSpeedingComboBox.SelectedValue)
                && !Convert.ToBoolean((byte) greenDrivingComboBox.SelectedValue))
       {
-        outValue = 2;
+        scenarioEnable = 2;
       }
       else if (Convert.ToBoolean((byte) overSpeedingComboBox.SelectedValue)
                && Convert.ToBoolean((byte) greenDrivingComboBox.SelectedValue))
       {
-        outValue = 3;
+        scenarioEnable = 3;
       }
       else
       {
-        outValue = 0;
+        scenarioEnable = 0;
       }
 
-      _profile.Scenarios.Rows[0]["ScenarioEnable"] = outValue;
+      _profile.Scenarios.Rows[0]["ScenarioEnable"] = scenarioEnable;
 
       _bindingSource.EndEdit();
     }
@@ -121,7 +121,7 @@ namespace FM10XXConfigurator.Configuration
 
       _bindingSource = new BindingSource(_profile.Scenarios, string.Empty);
 
-      var out1 = (byte) _profile.Scenarios.Rows[0]["ScenarioEnable"];
+      var scenarioEnable = (byte) _profile.Scenarios.Rows[0]["ScenarioEnable"];
 
       SetBindingHandlers(maxSpeedNumericUpDown.DataBindings.Add("Text", _bindingSource, "MaxAllowedSpeed", false,
         DataSourceUpdateMode.OnPropertyChanged));
@@ -147,7 +147,7 @@ namespace FM10XXConfigurator.Configuration
       crashDetectionComboBox.DataBindings.Add("SelectedValue", _bindingSource, "CrashDetection", false,
         DataSourceUpdateMode.OnPropertyChanged);
 
-      SetScenariosStatus(out1);
+      SetScenariosStatus(scenarioEnable);
     }
 
     protected override void ClearDataBindings()
@@ -171,9 +171,9 @@ namespace FM10XXConfigurator.Configuration
 
     #endregion
 
-    private void SetScenariosStatus(int out1)
+    private void SetScenariosStatus(int scenarioEnable)
     {
-      switch (out1)
+      switch (scenarioEnable)
       {
         case 1:
           greenDrivingComboBox.SelectedIndex = 1;
@@ -248,15 +248,15 @@ namespace FM10XXConfigurator.Configuration
     {
       var numericUpDown = (NumericUpDown) sender;
 
-      long out1;
+      long value;
 
-      if (!long.TryParse(numericUpDown.Text, out out1)) return;
+      if (!long.TryParse(numericUpDown.Text, out value)) return;
 
-      if (out1 < numericUpDown.Minimum)
+      if (value < numericUpDown.Minimum)
       {
         numericUpDown.Text = numericUpDown.Minimum.ToString(CultureInfo.InvariantCulture);
       }
-      else if (out1 > numericUpDown.Maximum)
+      else if (value > numericUpDown.Maximum)
       {
         numericUpDown.Text = numericUpDown.Maximum.ToString(CultureInfo.InvariantCulture);
       }

@@ -16,7 +16,7 @@ namespace FM10XXConfigurator.Configuration
         #region Constants
 
         private const string DefaultPhoneNumber = "";
-        private const int DefaultPhoneNumberLength = 16;
+        private const int MaxPhoneNumberLength = 16;
 
         #endregion
 
@@ -26,15 +26,15 @@ namespace FM10XXConfigurator.Configuration
 
         private static readonly KeyValuePair<string, byte>[] EnableDisable = new[]
         {
-            new KeyValuePair<string, byte>(Resources.Disable, (byte)0),
-            new KeyValuePair<string, byte>(Resources.Enable, (byte)1),
+            new KeyValuePair<string, byte>(Resources.Disable, 0),
+            new KeyValuePair<string, byte>(Resources.Enable, 1),
         };
 
         private static readonly KeyValuePair<byte, string>[] OnIncomingCallOptions = new[]
         {
-            new KeyValuePair<byte, string>((byte)0, Resources.DoNothing),
-            new KeyValuePair<byte, string>((byte)1, Resources.JustHangUp),
-            new KeyValuePair<byte, string>((byte)2, Resources.HangUpAndSendGoogleSms),
+            new KeyValuePair<byte, string>(0, Resources.DoNothing),
+            new KeyValuePair<byte, string>(1, Resources.JustHangUp),
+            new KeyValuePair<byte, string>(2, Resources.HangUpAndSendGoogleSms),
         };
 
         #endregion
@@ -180,9 +180,9 @@ namespace FM10XXConfigurator.Configuration
                         if (cells.Length >= 1)
                         {
                             var value = cells[0].Replace(" ", string.Empty);
-                            if (value.Length > DefaultPhoneNumberLength)
+                            if (value.Length > MaxPhoneNumberLength)
                             {
-                                value = value.Substring(0, DefaultPhoneNumberLength);
+                                value = value.Substring(0, MaxPhoneNumberLength);
                             }
                             phoneNumbersNumberedDataGridView.Rows[currentRow].Cells["AuthPhoneNum"].Value = value;
                             phoneNumbersNumberedDataGridView.UpdateRowErrorText(currentRow);
@@ -282,9 +282,9 @@ namespace FM10XXConfigurator.Configuration
                         if (cells.Length >= 1)
                         {
                             var value = cells[0].Replace(" ", string.Empty);
-                            if (value.Length > DefaultPhoneNumberLength)
+                            if (value.Length > MaxPhoneNumberLength)
                             {
-                                value = value.Substring(0, DefaultPhoneNumberLength);
+                                value = value.Substring(0, MaxPhoneNumberLength);
                             }
                             eventNumbersNumberedDataGridView.Rows[currentRow].Cells["SMSAuthPhoneNum"].Value = value;
                             eventNumbersNumberedDataGridView.UpdateRowErrorText(currentRow);

@@ -144,7 +144,7 @@ namespace FM10XXConfigurator.Configuration
 
         #region Controls binding
 
-        public static string _empty = "<none>";
+        public static string NoNumberText = "<none>";
 
         public class PhoneNumberWrapper
         {
@@ -169,7 +169,7 @@ namespace FM10XXConfigurator.Configuration
             {
                 if(string.IsNullOrEmpty(newOpt.Number))
                 {
-                    newOpt.Number = _empty;
+                    newOpt.Number = NoNumberText;
                 }
 
                 list.Add(newOpt);
@@ -191,7 +191,7 @@ namespace FM10XXConfigurator.Configuration
 
                 if (string.IsNullOrEmpty(row.AuthPhoneNum))
                 {
-                    phone.Number = _empty;
+                    phone.Number = NoNumberText;
                 }
                 else
                 {
@@ -266,15 +266,15 @@ namespace FM10XXConfigurator.Configuration
 
         private void makeCallValueChanged(object sender, EventArgs e)
         {
-            var myComboBox = sender as ComboBox;
-            if (myComboBox == null)
+            var comboBox = sender as ComboBox;
+            if (comboBox == null)
             {
                 return;
             }
 
-            if (myComboBox.Text.Equals(_empty))
+            if (comboBox.Text.Equals(NoNumberText))
             {
-                myComboBox.SelectedIndex = 0;
+                comboBox.SelectedIndex = 0;
             }
         }
 
@@ -289,14 +289,14 @@ namespace FM10XXConfigurator.Configuration
                 return;
             }
 
-            long lValue;
-            if (long.TryParse(control.Text, out lValue))
+            long value;
+            if (long.TryParse(control.Text, out value))
             {
-                if (lValue < control.Minimum)
+                if (value < control.Minimum)
                 {
                     control.Text = control.Minimum.ToString();
                 }
-                else if (lValue > control.Maximum)
+                else if (value > control.Maximum)
                 {
                     control.Text = control.Maximum.ToString();
                 }

@@ -114,7 +114,7 @@ namespace FM10XXConfigurator.Configuration
             this.tripDetectionStatusComboBox.Name = "tripDetectionStatusComboBox";
             this.tripDetectionStatusComboBox.Size = new System.Drawing.Size(200, 21);
             this.tripDetectionStatusComboBox.TabIndex = 0;
-            this.tripDetectionStatusComboBox.SelectedIndexChanged += new System.EventHandler(this.trinDetectionStatusComboBox_SelectedIndexChanged);
+            this.tripDetectionStatusComboBox.SelectedIndexChanged += new System.EventHandler(this.tripDetectionStatusComboBox_SelectedIndexChanged);
             // 
             // startStopSpeedNumericUpDown
             // 
@@ -315,7 +315,7 @@ namespace FM10XXConfigurator.Configuration
             this.setOdometerButton.TabIndex = 9;
             this.setOdometerButton.Text = "Set";
             this.setOdometerButton.UseVisualStyleBackColor = true;
-            this.setOdometerButton.Click += new System.EventHandler(this.OnSaveButtonClick);
+            this.setOdometerButton.Click += new System.EventHandler(this.setOdometerButton_Click);
             // 
             // odometerValueUnitsLabel
             // 

@@ -112,7 +112,7 @@ namespace FM10XXConfigurator.Configuration
             setOdometerButton.Enabled = enable;
         }
 
-        private void trinDetectionStatusComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void tripDetectionStatusComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             CheckEnable();
 
@@ -167,7 +167,7 @@ namespace FM10XXConfigurator.Configuration
         }
 
 
-        private void OnSaveButtonClick(object sender, EventArgs e)
+        private void setOdometerButton_Click(object sender, EventArgs e)
         {
             if (Profile == null)
             {

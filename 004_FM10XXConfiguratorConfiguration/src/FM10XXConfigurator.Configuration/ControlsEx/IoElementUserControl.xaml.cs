@@ -24,24 +24,24 @@ namespace FM10XXConfigurator.Configuration.ControlsEx
 
       DataContext = this;
 
-      Name.Text = ioElement.Name;
+      NameTextBlock.Text = ioElement.Name;
       Units.Text = ioElement.Units;
 
       PriorityComboBox.ItemsSource = Priorities;
 
       EventComboBox.ItemsSource = Events;
 
-      LowIntegerUpDown.Minimum = ioElement.LowMin;
-      LowIntegerUpDown.Maximum = ioElement.LowMax;
+      LowDecimalUpDown.Minimum = ioElement.LowMin;
+      LowDecimalUpDown.Maximum = ioElement.LowMax;
 
-      HighIntegerUpDown.Minimum = ioElement.HighMin;
-      HighIntegerUpDown.Maximum = ioElement.HighMax;
+      HighDecimalUpDown.Minimum = ioElement.HighMin;
+      HighDecimalUpDown.Maximum = ioElement.HighMax;
 
       AverageIntegerUpDown.Minimum = 1;
       AverageIntegerUpDown.Maximum = ioElement.AvgMax;
 
-      LowIntegerUpDown.LostFocus += HighLow_LostFocus;
-      HighIntegerUpDown.LostFocus += HighLow_LostFocus;
+      LowDecimalUpDown.LostFocus += HighLow_LostFocus;
+      HighDecimalUpDown.LostFocus += HighLow_LostFocus;
 
       Index = ioElement.Id;
       IoType = ioElement.IoType;

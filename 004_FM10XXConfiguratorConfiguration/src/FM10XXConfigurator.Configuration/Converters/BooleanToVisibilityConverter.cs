@@ -12,8 +12,8 @@ namespace FM10XXConfigurator.Configuration.Converters
       if (value == null)
         return Visibility.Collapsed;
 
-      var visibility = (bool)value;
-      return visibility ? Visibility.Visible : Visibility.Collapsed;
+      var visible = (bool)value;
+      return visible ? Visibility.Visible : Visibility.Collapsed;
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

@@ -41,8 +41,8 @@ namespace FM10XXConfigurator.Configuration.Extensions
             {
                 PropertyInfo propertyInfo = typeof(T).GetProperty(displayMember);
                 // get the longest of the strings in the combo box's data source
-			    var sorted = dataSource.Select(x => (string)propertyInfo.GetValue(x, null)).ToList();
-                String longestString = sorted.OrderByDescending(x => x.Length).FirstOrDefault();
+			    var displayTexts = dataSource.Select(x => (string)propertyInfo.GetValue(x, null)).ToList();
+                String longestString = displayTexts.OrderByDescending(x => x.Length).FirstOrDefault();
                 // get a graphics object for the combo box
                 using (Graphics g = comboBox.CreateGraphics())
                 {

@@ -46,7 +46,7 @@ namespace FM10XXConfigurator.Configuration.GSMControls
 			SetObdSmsDescriptions();
 		}
 
-		public void DisplayObdSmsEvenets(bool display = true)
+		public void DisplayObdSmsEvents(bool display = true)
 		{
 			_smsEventsUserControl.ObdSmsEvents.ForEach(x => x.Visible = display);
 		}
