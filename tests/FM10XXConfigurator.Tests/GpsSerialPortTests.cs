@@ -38,7 +38,7 @@ namespace FM10XXConfigurator.Tests
 				Assert.Equal(PortName, found.PortName);
 				Assert.Equal("356307042441013", found.IMEI);
 				Assert.Equal("01.02.03", found.FirmwareVersion.ToString());
-				Assert.Equal(SecurityState.Secured, connected.SecuritySatus);
+				Assert.Equal(SecurityState.Secured, connected.SecurityStatus);
 				Assert.False(connected.LoginRequired);
 			}
 		}

@@ -273,7 +273,7 @@ namespace FM10XXConfigurator
 
         private void AddDevice(OnlyDeviceFoundEventArgs e)
         {
-            var device = new DeviceFoundUserControl(e.PortName, e.IMEI, e.FirmwareVersion, e.SecuritySatus, e.LoginRequired, e.LoginCount);
+            var device = new DeviceFoundUserControl(e.PortName, e.IMEI, e.FirmwareVersion, e.SecurityStatus, e.LoginRequired, e.LoginCount);
             device.ConnectButtonPressed += (s, args) => _gpsSerialPort.Connect(args.PortToConnect);
             _devicesPanel.Controls.Add(device);
         }
@@ -290,7 +290,7 @@ namespace FM10XXConfigurator
 
         private void OnConnected(FM11XXFoundEventArgs e)
         {
-            if (AskLogin(e.SecuritySatus, e.LoginRequired, e.LoginCount))
+            if (AskLogin(e.SecurityStatus, e.LoginRequired, e.LoginCount))
             {
                 return;
             }

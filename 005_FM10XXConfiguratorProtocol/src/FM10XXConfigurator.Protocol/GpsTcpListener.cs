@@ -227,8 +227,8 @@ namespace FM10XXConfigurator.Protocol
 
                 _client.ProgressChanged += delegate
                 {
-																int? client_Progress = _client.Progress;
-																if (client_Progress.HasValue)
+																int? progress = _client.Progress;
+																if (progress.HasValue)
 																{
 																	ReportProgress(_client.Status, _client.Progress.Value);
 																}

@@ -49,7 +49,7 @@ namespace FM10XXConfigurator.Protocol.FM11EventArgs
             }
         }
 
-        public SecurityState SecuritySatus
+        public SecurityState SecurityStatus
         {
             get
             {

@@ -44,7 +44,7 @@ namespace FM10XXConfigurator.Protocol.FM11EventArgs
             get { return _fwVersion; }
         }
 
-        public SecurityState SecuritySatus
+        public SecurityState SecurityStatus
         {
             get { return _securityStatus; }
         }

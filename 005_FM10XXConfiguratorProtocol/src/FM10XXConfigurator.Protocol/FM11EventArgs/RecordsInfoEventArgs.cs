@@ -19,7 +19,7 @@ namespace FM10XXConfigurator.Protocol.FM11EventArgs
 
         public string Imei => _imei;
 
-        public string flashType => _flashType;
+        public string FlashType => _flashType;
 
         public int DataBlocks => _dataBlocks;
     }

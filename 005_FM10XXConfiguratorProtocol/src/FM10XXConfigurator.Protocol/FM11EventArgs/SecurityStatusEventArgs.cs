@@ -8,9 +8,9 @@ namespace FM10XXConfigurator.Protocol.FM11EventArgs
     {
         private SecurityState _securityStatus;
 
-        public SecurityStatusEventArgs(SecurityState securityStatsus)
+        public SecurityStatusEventArgs(SecurityState securityStatus)
         {
-            _securityStatus = securityStatsus;
+            _securityStatus = securityStatus;
         }
 
         public SecurityState SecurityStatus

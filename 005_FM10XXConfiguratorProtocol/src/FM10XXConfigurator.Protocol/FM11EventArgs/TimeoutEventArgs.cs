@@ -14,10 +14,10 @@ namespace FM10XXConfigurator.Protocol.FM11EventArgs
         /// <summary>
         /// Initializes a new instance of the <see cref="TimeoutEventArgs"/> class.
         /// </summary>
-        /// <param name="tr">The tr.</param>
-        public TimeoutEventArgs(TimeoutReason tr)
+        /// <param name="timeoutReason">The timeout reason.</param>
+        public TimeoutEventArgs(TimeoutReason timeoutReason)
         {
-            _timeoutReason = tr;
+            _timeoutReason = timeoutReason;
         }
 
         /// <summary>

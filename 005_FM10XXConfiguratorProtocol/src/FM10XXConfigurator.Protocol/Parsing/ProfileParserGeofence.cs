@@ -28,20 +28,20 @@ namespace FM10XXConfigurator.Protocol.Parsing
                 geofenceRow.FrameBorderSize = uint.Parse(match.Groups["frameBorderSize"].Value);
                 profile.Geofencing.AddGeofencingRow(geofenceRow);
 
-                string[] tripleSplit = match.Groups["frames"].Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] frameValues = match.Groups["frames"].Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 ushort frameId = 0;
-                for (int i = 0; i < tripleSplit.Length; i += 7)
+                for (int i = 0; i < frameValues.Length; i += 7)
                 {
                     Profile.FrameRow row = profile.Frame.NewFrameRow();
                     row.ProfileId = profile.CurrentProfileId;
                     row.FrameId = frameId;
-                    row.ShapeType = byte.Parse(tripleSplit[i], NumberStyles.Integer, Globalization.FormatProvider);
-                    row.Priority = byte.Parse(tripleSplit[i + 1], NumberStyles.Integer, Globalization.FormatProvider);
-                    row.Event = byte.Parse(tripleSplit[i + 2], NumberStyles.Integer, Globalization.FormatProvider);
-                    row.X1 = double.Parse(tripleSplit[i + 3], NumberStyles.Float, Globalization.FormatProvider);
-                    row.Y1 = double.Parse(tripleSplit[i + 4], NumberStyles.Float, Globalization.FormatProvider);
-                    row.X2 = double.Parse(tripleSplit[i + 5], NumberStyles.Float, Globalization.FormatProvider);
-                    row.Y2 = double.Parse(tripleSplit[i + 6], NumberStyles.Float, Globalization.FormatProvider);
+                    row.ShapeType = byte.Parse(frameValues[i], NumberStyles.Integer, Globalization.FormatProvider);
+                    row.Priority = byte.Parse(frameValues[i + 1], NumberStyles.Integer, Globalization.FormatProvider);
+                    row.Event = byte.Parse(frameValues[i + 2], NumberStyles.Integer, Globalization.FormatProvider);
+                    row.X1 = double.Parse(frameValues[i + 3], NumberStyles.Float, Globalization.FormatProvider);
+                    row.Y1 = double.Parse(frameValues[i + 4], NumberStyles.Float, Globalization.FormatProvider);
+                    row.X2 = double.Parse(frameValues[i + 5], NumberStyles.Float, Globalization.FormatProvider);
+                    row.Y2 = double.Parse(frameValues[i + 6], NumberStyles.Float, Globalization.FormatProvider);
 
                     profile.Frame.AddFrameRow(row);
                     frameId++;

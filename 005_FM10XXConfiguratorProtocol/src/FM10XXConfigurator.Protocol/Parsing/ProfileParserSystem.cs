@@ -41,13 +41,13 @@ namespace FM10XXConfigurator.Protocol.Parsing
                 if (byte.TryParse(match.Groups["ignitionSource"].Value, NumberStyles.Integer, Globalization.FormatProvider, out ignitionSource))
                     row.IgnitionSource = ignitionSource;
 
-                byte accelSensor;
-                if (byte.TryParse(match.Groups["staticNavigation"].Value, NumberStyles.Integer, Globalization.FormatProvider, out accelSensor))
-                    row.StaticNavigation = accelSensor;
+                byte staticNavigation;
+                if (byte.TryParse(match.Groups["staticNavigation"].Value, NumberStyles.Integer, Globalization.FormatProvider, out staticNavigation))
+                    row.StaticNavigation = staticNavigation;
 
-                byte ssws;
-                if (byte.TryParse(match.Groups["savingSendingWithoutSync"].Value, NumberStyles.Integer, Globalization.FormatProvider, out ssws))
-                    row.SavingSendingWithoutSync = ssws;
+                byte savingSendingWithoutSync;
+                if (byte.TryParse(match.Groups["savingSendingWithoutSync"].Value, NumberStyles.Integer, Globalization.FormatProvider, out savingSendingWithoutSync))
+                    row.SavingSendingWithoutSync = savingSendingWithoutSync;
 
                 uint highVoltageLevel;
                 if (uint.TryParse(match.Groups["highVoltageLevel"].Value, NumberStyles.Integer, Globalization.FormatProvider, out highVoltageLevel))

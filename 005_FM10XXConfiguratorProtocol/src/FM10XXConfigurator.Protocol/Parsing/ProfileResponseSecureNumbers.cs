@@ -12,8 +12,8 @@ namespace FM10XXConfigurator.Protocol.Parsing
 
         public override void FillProfile(Profile profile)
         {
-            string[] operatorsStr = ResponseMatch.Groups["authPhoneNum"].Value.Split(',');
-            foreach (var num in operatorsStr)
+            string[] phoneNumbers = ResponseMatch.Groups["authPhoneNum"].Value.Split(',');
+            foreach (var num in phoneNumbers)
             {
                 Profile.SecurnumRow numberRow = profile.Securnum.NewSecurnumRow();
                 numberRow.ProfileId = profile.CurrentProfileId;

@@ -31,10 +31,10 @@ namespace FM10XXConfigurator.Protocol.Parsing
             {
                 systemRow.ModeSwitch = modeSwitch;
             }
-            byte importSource;
-            if (byte.TryParse(ResponseMatch.Groups["ignitionSource"].Value, NumberStyles.Integer, Globalization.FormatProvider, out importSource))
+            byte ignitionSource;
+            if (byte.TryParse(ResponseMatch.Groups["ignitionSource"].Value, NumberStyles.Integer, Globalization.FormatProvider, out ignitionSource))
             {
-                systemRow.IgnitionSource = importSource;
+                systemRow.IgnitionSource = ignitionSource;
             }
             byte staticNavigation;
             if (byte.TryParse(ResponseMatch.Groups["staticNavigation"].Value, NumberStyles.Integer, Globalization.FormatProvider, out staticNavigation))

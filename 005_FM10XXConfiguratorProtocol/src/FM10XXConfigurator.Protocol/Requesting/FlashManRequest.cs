@@ -2,7 +2,7 @@ using System;
 
 namespace FM10XXConfigurator.Protocol.Requesting
 {
-    internal class FlashMangRequest : IRequestPacket
+    internal class FlashManRequest : IRequestPacket
     {
         public string Request => string.Format(".flash_man{0}", Constants.RequestPacketEndToken);
 

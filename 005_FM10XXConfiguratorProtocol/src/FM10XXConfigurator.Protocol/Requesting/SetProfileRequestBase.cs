@@ -116,8 +116,8 @@ namespace FM10XXConfigurator.Protocol.Requesting
 
         public bool Equals(IRequestPacket other)
         {
-            return other is ISetProfileRequest typedAnalogSensor
-                ? Equals(typedAnalogSensor)
+            return other is ISetProfileRequest setProfileRequest
+                ? Equals(setProfileRequest)
                 : this.Request.Equals(other.Request);
         }
 
