@@ -6,8 +6,7 @@ namespace LorraLin
 	{
         public static Int32 CalcCrc16(byte[] buffer)
         {
-            Int32 crc = Crc16.CalcCrc16(buffer, 0, buffer.Length, 33800, 0x00);
-            return (crc);
+            return Crc16.CalcCrc16(buffer, 0, buffer.Length, 33800, 0x00);
         }
 
         public static Int32 CalcCrc16(byte[] buffer, Int32 offset, Int32 bufLen, Int32 polynom, Int32 preset)

@@ -323,7 +323,7 @@ namespace FM10XXConfigurator.Protocol
 
                     AddParameter(parameter);
 
-                    ReportProgress("Parsinng parameters.", (int)(offset * 100f / (float)buffer.Length + 0.5f));
+                    ReportProgress("Parsinng parameters.", (int)(offset * 100f / buffer.Length + 0.5f));
                 }
             }
 

@@ -316,7 +316,7 @@ namespace FM10XXConfigurator.Protocol
 		{
 			foreach (Profile.SmsEventRow row in profile.SmsEvent.Rows)
 			{
-				row.EventnumId = (int)row.Eventnum;
+				row.EventnumId = row.Eventnum;
 			}
 		}
 
@@ -449,7 +449,7 @@ namespace FM10XXConfigurator.Protocol
 				object o = newRow[specificTable.FrameIdColumn];
 				if (o == null || o is DBNull)
 				{
-					newRow[specificTable.FrameIdColumn] = (ushort)(_frame_frameId_index++);
+					newRow[specificTable.FrameIdColumn] = _frame_frameId_index++;
 				}
 				newRow.ProfileId = profileId;
 				specificTable.AddFrameRow(newRow);
@@ -475,7 +475,7 @@ namespace FM10XXConfigurator.Protocol
 				object o = newRow[specificTable.IOIdColumn];
 				if (o == null || o is DBNull)
 				{
-					newRow[specificTable.IOIdColumn] = (ushort)(_io_ioId_index++);
+					newRow[specificTable.IOIdColumn] = _io_ioId_index++;
 				}
 				newRow.ProfileId = profileId;
 				specificTable.AddIORow(newRow);
@@ -522,7 +522,7 @@ namespace FM10XXConfigurator.Protocol
 				object o = newRow[specificTable.ModeIdColumn];
 				if (o == null || o is DBNull)
 				{
-					newRow[specificTable.ModeIdColumn] = (ushort)(_smodes_modeId_index++);
+					newRow[specificTable.ModeIdColumn] = _smodes_modeId_index++;
 				}
 				newRow.ProfileId = profileId;
 				specificTable.AddsModesRow(newRow);

@@ -51,7 +51,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 7;
+                return (short)ParserID.Autogeofencing;
             }
         }
     }

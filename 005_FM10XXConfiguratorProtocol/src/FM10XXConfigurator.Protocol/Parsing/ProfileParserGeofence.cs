@@ -69,7 +69,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 8;
+                return (short)ParserID.Geofence;
             }
         }
 

@@ -49,7 +49,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 9;
+                return (short)ParserID.Gprs;
             }
         }
 

@@ -85,7 +85,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 14;
+                return (short)ParserID.Io;
             }
         }
 

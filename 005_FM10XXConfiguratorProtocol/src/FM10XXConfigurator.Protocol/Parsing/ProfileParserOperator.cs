@@ -53,7 +53,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 12;
+                return (short)ParserID.Operator;
             }
         }
 

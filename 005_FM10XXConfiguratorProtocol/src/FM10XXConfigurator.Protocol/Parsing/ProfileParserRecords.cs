@@ -60,7 +60,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 3;
+                return (short)ParserID.Records;
             }
         }
 

@@ -63,7 +63,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
                             string smsWeekTime = splitedsModes[i + j];
                             smsWeekTimeStr = smsWeekTimeStr + smsWeekTime + ",";
                         }
-                        row.SmsWeekTime = string.Format("{0}", smsWeekTimeStr.Remove(smsWeekTimeStr.Length - 1, 1));
+                        row.SmsWeekTime = smsWeekTimeStr.Remove(smsWeekTimeStr.Length - 1, 1);
 
                         profile.sModes.AddsModesRow(row);
                     }
@@ -103,7 +103,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 4;
+                return (short)ParserID.SModes;
             }
         }
     }

@@ -52,7 +52,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 5;
+                return (short)ParserID.Scenarios;
             }
         }
 

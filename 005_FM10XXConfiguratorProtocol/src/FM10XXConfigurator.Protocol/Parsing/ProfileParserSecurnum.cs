@@ -47,7 +47,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 11;
+                return (short)ParserID.Securnum;
             }
         }
 

@@ -46,7 +46,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 10;
+                return (short)ParserID.Sms;
             }
         }
 

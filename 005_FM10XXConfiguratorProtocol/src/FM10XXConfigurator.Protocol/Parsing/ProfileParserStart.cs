@@ -46,7 +46,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 1;
+                return (short)ParserID.StartProfile;
             }
         }
     }

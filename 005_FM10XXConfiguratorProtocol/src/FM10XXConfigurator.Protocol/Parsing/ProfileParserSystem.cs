@@ -82,7 +82,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 2;
+                return (short)ParserID.System;
             }
         }
 

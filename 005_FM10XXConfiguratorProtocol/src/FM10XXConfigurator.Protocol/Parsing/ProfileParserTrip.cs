@@ -47,7 +47,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 6;
+                return (short)ParserID.Trip;
             }
         }
     }

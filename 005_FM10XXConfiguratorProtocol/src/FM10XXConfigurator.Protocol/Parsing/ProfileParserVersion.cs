@@ -38,7 +38,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
         {
             get
             {
-                return 16;
+                return (short)ParserID.Version;
             }
         }
 

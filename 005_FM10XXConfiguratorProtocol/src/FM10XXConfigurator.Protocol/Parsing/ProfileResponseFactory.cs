@@ -12,14 +12,12 @@ namespace FM10XXConfigurator.Protocol.Parsing
             var types = AppDomain.CurrentDomain.GetAssemblies().
                 SelectMany(GetLoadableTypes);
 
-            var result= (from type in types
+            return (from type in types
                          where targetType.IsAssignableFrom(type) &&  type.IsInterface == false && type.IsAbstract == false
                          select type.GetConstructor(Type.EmptyTypes)
                          into constructor 
                          where constructor != null
                          select constructor.Invoke(null)).Cast<T>().ToList();
-
-            return result;
         }
 
         // Mono cannot load the types of an assembly that holds WPF types: pass over such an assembly.

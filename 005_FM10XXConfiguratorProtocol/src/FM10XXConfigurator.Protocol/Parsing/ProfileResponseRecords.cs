@@ -26,9 +26,8 @@ namespace FM10XXConfigurator.Protocol.Parsing
             if (byte.TryParse(ResponseMatch.Groups["sortBy"].Value, System.Globalization.NumberStyles.Integer, Globalization.FormatProvider, out sortModeParsed)) newRow.SortMode = sortModeParsed;
             uint refreshTimeoutParsed;
             if (uint.TryParse(ResponseMatch.Groups["refreshTimeout"].Value, System.Globalization.NumberStyles.Integer, Globalization.FormatProvider, out refreshTimeoutParsed)) newRow.RefreshTimeout = refreshTimeoutParsed;
-		var responseTmo = ResponseMatch.Groups["serverResponseTmo"].Value;
 		ushort serverResponseParsed;
-		if (ushort.TryParse(responseTmo, System.Globalization.NumberStyles.Integer, Globalization.FormatProvider, out serverResponseParsed))
+		if (ushort.TryParse(ResponseMatch.Groups["serverResponseTmo"].Value, System.Globalization.NumberStyles.Integer, Globalization.FormatProvider, out serverResponseParsed))
 		{
                 newRow.ServerResponseTmo = serverResponseParsed;
 		}

@@ -55,7 +55,7 @@ namespace FM10XXConfigurator.Protocol.Parsing
                     string modeWeek = sendingModes[i + j];
                     s.Append(modeWeek + ",");
                 }
-                sendingModeRow.SmsWeekTime = string.Format("{0}", s.ToString().Remove(s.Length - 1, 1));
+                sendingModeRow.SmsWeekTime = s.ToString().Remove(s.Length - 1, 1);
                 
                 profile.sModes.AddsModesRow(sendingModeRow);
             }

@@ -10,7 +10,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
             get
             {
-                return string.Format(CultureInfo.InvariantCulture, @":CFG_Gen:" + Constants.RequestPacketEndToken);
+                return @":CFG_Gen:" + Constants.RequestPacketEndToken;
             }
         }
 

@@ -9,8 +9,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
             get
             {
-                var packet = string.Format(Globalization.FormatProvider, ":CFG_Connect:{0}", Constants.RequestPacketEndToken);
-                return packet;
+                return string.Format(Globalization.FormatProvider, ":CFG_Connect:{0}", Constants.RequestPacketEndToken);
             }
         }
 

@@ -14,8 +14,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
 		{
 			get
 			{
-				string request = string.Format(Globalization.FormatProvider, ".reset{0}", Constants.RequestPacketEndToken);
-				return request;
+				return string.Format(Globalization.FormatProvider, ".reset{0}", Constants.RequestPacketEndToken);
 			}
 		}
 

@@ -25,8 +25,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
 		{
 			get
 			{
-				string requestMessage = string.Format(Globalization.FormatProvider, "P:Flash:{0}", Constants.RequestPacketEndToken);
-				return requestMessage;
+				return string.Format(Globalization.FormatProvider, "P:Flash:{0}", Constants.RequestPacketEndToken);
 			}
 		}
 

@@ -123,8 +123,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
 
         private string GetStringRepresentation(Type type, object value)
         {
-            var formattter = GetFormatter(type);
-            return formattter(value);
+            return GetFormatter(type)(value);
         }
 
         private Func<object, string> GetFormatter(Type type)
@@ -153,9 +152,8 @@ namespace FM10XXConfigurator.Protocol.Requesting
         }
 
         private static string DoubleToString(object value) {
-            var converted = double.TryParse(value.ToString(), System.Globalization.NumberStyles.Float, CultureInfo.CurrentCulture, out var returnValue);
-            var returnString = string.Format(Globalization.FormatProvider, "{0}", returnValue.ToString(CultureInfo.InvariantCulture.NumberFormat));
-            return returnString;
+            double.TryParse(value.ToString(), System.Globalization.NumberStyles.Float, CultureInfo.CurrentCulture, out var returnValue);
+            return returnValue.ToString(CultureInfo.InvariantCulture.NumberFormat);
         }
 
         public override string ToString()

@@ -108,9 +108,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
 
         private string GetStringRepresentation(Type type, object value)
         {
-            var formatter = GetFormatter(type);
-            string stringRepresentation = formatter(value);
-            return stringRepresentation;
+            return GetFormatter(type)(value);
         }
 
         private Func<object, string> GetFormatter(Type type)
@@ -141,9 +139,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
             double doubleValue;
             double.TryParse(value.ToString(), NumberStyles.Float,
                             CultureInfo.CurrentCulture, out doubleValue);
-            var cultureInvariantRepresentation = string.Format(Globalization.FormatProvider, "{0}",
-                                       doubleValue.ToString(CultureInfo.InvariantCulture.NumberFormat));
-            return cultureInvariantRepresentation;
+            return doubleValue.ToString(CultureInfo.InvariantCulture.NumberFormat);
         }
 
         public override string ToString()

@@ -15,8 +15,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
             get
             {
-                string request = string.Format(":simpin_reg:{0}{1}", Pin, Constants.RequestPacketEndToken);
-                return request;
+                return string.Format(":simpin_reg:{0}{1}", Pin, Constants.RequestPacketEndToken);
             }
         }
 

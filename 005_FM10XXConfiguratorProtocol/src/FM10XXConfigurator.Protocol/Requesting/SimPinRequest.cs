@@ -10,8 +10,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
             get
             {
-                string request = string.Format(":simpin_stt:{0}", Constants.RequestPacketEndToken);
-                return request;
+                return string.Format(":simpin_stt:{0}", Constants.RequestPacketEndToken);
             }
         }
 

@@ -26,8 +26,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
             get
             {
-                string request = string.Format(":CFG_Unlock:{0}{1}", Key, Constants.RequestPacketEndToken);
-                return request;
+                return string.Format(":CFG_Unlock:{0}{1}", Key, Constants.RequestPacketEndToken);
             }
         }
 

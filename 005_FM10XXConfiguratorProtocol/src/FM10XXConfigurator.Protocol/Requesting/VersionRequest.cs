@@ -13,8 +13,7 @@ namespace FM10XXConfigurator.Protocol.Requesting
         {
             get
             {
-                string request = string.Format(Globalization.FormatProvider, ".version{0}", Constants.RequestPacketEndToken);
-                return request;
+                return string.Format(Globalization.FormatProvider, ".version{0}", Constants.RequestPacketEndToken);
             }
         }
 

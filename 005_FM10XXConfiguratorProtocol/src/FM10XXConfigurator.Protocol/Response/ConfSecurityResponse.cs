@@ -34,8 +34,7 @@ namespace FM10XXConfigurator.Protocol.Response
         {
             get
             {
-                var match = AddKeywordRegex.Match(ResponseMatch.Groups["status"].Value);
-                return match.Success;
+                return AddKeywordRegex.Match(ResponseMatch.Groups["status"].Value).Success;
             }
         }
 
@@ -43,8 +42,7 @@ namespace FM10XXConfigurator.Protocol.Response
         {
             get
             {
-                var match = ChangeKeywordRegex.Match(ResponseMatch.Groups["status"].Value);
-                return match.Success;
+                return ChangeKeywordRegex.Match(ResponseMatch.Groups["status"].Value).Success;
             }
         }
 
@@ -52,8 +50,7 @@ namespace FM10XXConfigurator.Protocol.Response
         {
             get
             {
-                var match = SecurityOffRegex.Match(ResponseMatch.Groups["status"].Value);
-                return match.Success;
+                return SecurityOffRegex.Match(ResponseMatch.Groups["status"].Value).Success;
             }
         }
 

@@ -38,8 +38,7 @@ namespace FM10XXConfigurator.Protocol.Response
         {
             get
             {
-                var codeVersionStr = ResponseMatch.Groups["codeVersion"].Value.Insert(0, "0.");
-                return new Version(codeVersionStr);
+                return new Version(ResponseMatch.Groups["codeVersion"].Value.Insert(0, "0."));
             }
         }
     }

@@ -43,8 +43,7 @@ namespace FM10XXConfigurator.Protocol.Response
                 var pidsMask61_80 = ParseResultGroup("pids61_80");
                 var pidsInternal = ParseResultGroup("pidsInternal");
 
-                var result = new PidMasks(pidsMask01_20, pidsMask21_40, pidsMask41_60, pidsMask61_80, pidsInternal);
-                return result;
+                return new PidMasks(pidsMask01_20, pidsMask21_40, pidsMask41_60, pidsMask61_80, pidsInternal);
             }
         }
 
